@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace Randomness.OnePieceGolombRun
+{
+    /// <summary>
+    /// Counts runs of identical characters in FileContext, buckets them by the ranges in the
+    /// settings file and returns a chi-square p-value.
+    /// </summary>
+    public class OnePieceGolombRunAlgorithm
+    {
+        private List<GolombRunInput> baseInputs;
+        private double resultOfKikare;
+        private double pValue;
+        private int n;
+        private static readonly Object lockObject = new object();
+
+        public string FileContext { get; set; }
+
+        public string BinaryFilePath { get; set; }
+
+        public string InputFilePath { get; set; }
+
+        /// <summary>
+        /// Static, so concurrent instances share and overwrite each other's chunks.
+        /// </summary>
+        public static string[] fileDividedData { get; set; }
+
+        public OnePieceGolombRunAlgorithm(string _binaryData, string _inputFilePath)
+        {
+            FileContext = _binaryData;
+            InputFilePath = _inputFilePath;
+            baseInputs = new List<GolombRunInput>();
+            n = _binaryData.Length;
+        }
+
+        /// <summary>
+        /// The steps must run in this order: ranges must exist before counting, and counts before
+        /// expected values.
+        /// </summary>
+        public double Run()
+        {
+            ReadInputFile();
+
+            DataPrepare();
+
+            SplintStringAsync();
+
+            CalculateExpectedValue();  
+
+            CalcuateKiKare();
+
+            return pValue;
+        }
+        private void SplintStringAsync()
+        {
+
+            // Chunks are counted concurrently; IncreaseCountForInput serialises the shared
+            // counters.
+            System.Threading.Tasks.Parallel.ForEach(fileDividedData, currentString =>
+            {
+                SplitString(currentString);
+
+            });
+
+        }
+
+        /// <summary>
+        /// Chunk length, not chunk count; for example 1,000,000 characters gives chunks of 15,625.
+        /// </summary>
+        private int ParallelForeachCount()
+        {
+            int stringLength = FileContext.Length;
+            // Inputs under 64 characters give a length of zero, so the division in DataPrepare
+            // throws.
+            if (stringLength < 10000000)
+            {
+                return (int)(stringLength / 64);
+            }
+
+            else if (stringLength >= 10000000 && stringLength < 100000000)
+            {
+
+                return (int)(stringLength / 128);
+            }
+
+            else if (stringLength >= 100000000)
+            {
+                return (int)(stringLength / 256);
+            }
+
+            return stringLength / 8;
+        }
+
+        private void DataPrepare()
+        {
+            // Only whole chunks are taken, so any tail shorter than one chunk length is never
+            // counted.
+            fileDividedData = Enumerable.Range(0, FileContext.Length / ParallelForeachCount()).Select(i => FileContext.Substring(i * ParallelForeachCount(), ParallelForeachCount())).ToArray();
+
+            for (int i = 0; i < fileDividedData.Length; i++)
+            {
+                if (i != fileDividedData.Length - 1)
+                {
+                    string catchString = fileDividedData[i];
+
+                    string catchSecondString = fileDividedData[i + 1];
+
+                    // Moves a run that straddles a boundary wholly into the earlier chunk so it is
+                    // counted once, not as two shorter runs.
+                    if (catchString[catchString.Length - 1] == catchSecondString[0])
+                    {
+                        // The next chunk's first character is checked again after each move; if
+                        // that chunk empties, its index throws.
+                        while (catchString[catchString.Length - 1] == catchSecondString[0])
+                        {
+                            char lastCharacter = catchString[catchString.Length - 1];
+                            string catchCharString = Convert.ToString(lastCharacter);
+
+                            char firstCharacter = catchSecondString[0];
+
+                            string catchCharString2 = Convert.ToString(firstCharacter);
+                            if (catchCharString == catchCharString2)
+                            {
+                                catchString += catchCharString2;
+
+                                catchSecondString = catchSecondString.Substring(1);
+                            }
+                        }
+                        fileDividedData[i] = catchString;
+
+                        fileDividedData[i + 1] = catchSecondString;
+                    }
+                }
+            }
+        }
+
+        private void ReadInputFile()
+        {
+            // Only the first line is read; each comma-separated item is either "a-b" or a single
+            // length, which sets Min and Max to the same value.
+            var wordList = System.IO.File.ReadAllText(InputFilePath).Split('\n')[0].Split(',');
+            for (int i = 0; i < wordList.Length; i++)
+            {
+                GolombRunInput user = new GolombRunInput();
+
+                if (wordList[i].Contains("-"))
+                {
+                    var minMax = wordList[i].Split('-');
+                    user.Min = Convert.ToInt32(minMax[0], System.Globalization.CultureInfo.InvariantCulture);
+
+                    user.Max = Convert.ToInt32(minMax[1], System.Globalization.CultureInfo.InvariantCulture);
+                }
+                else
+                {
+                    user.Min = Convert.ToInt32(wordList[i], System.Globalization.CultureInfo.InvariantCulture);
+
+                    user.Max = Convert.ToInt32(wordList[i], System.Globalization.CultureInfo.InvariantCulture);
+                }
+
+                baseInputs.Add(user);
+            }
+        }
+
+        private void CalculateExpectedValue()
+        {
+            CalculateFirstBoxExpectedValue();
+
+            double totalCount = Convert.ToDouble(baseInputs.Sum(t => t.Count));
+            double totalContextCount = Convert.ToDouble(n);
+            // Each middle range's expectation comes from the one before; the first and last are
+            // handled separately.
+            for (int i = 1; i < baseInputs.Count - 1; i++)
+            {
+                baseInputs[i].ExpectedValue = ((double)baseInputs[i - 1].ExpectedValue * ((totalContextCount - totalCount - i) / (totalContextCount - i - 1)));
+            }
+
+            CalculateLastBoxExpectedValue();
+        }
+
+        private void CalculateLastBoxExpectedValue()
+        {
+            var lastBox = baseInputs.LastOrDefault();
+
+            double beforeExpectedValueSum = Convert.ToDouble(baseInputs.Sum(t => t.ExpectedValue));
+            double totalCount = Convert.ToDouble(baseInputs.Sum(t => t.Count));
+
+            // The last range takes whatever remains, so expected values sum to the observed total.
+            lastBox.ExpectedValue = totalCount - beforeExpectedValueSum;
+        }
+
+        private void CalculateFirstBoxExpectedValue()
+        {
+            var firstBox = baseInputs.FirstOrDefault();
+
+            double sumOfWords = Convert.ToDouble(baseInputs.Sum(t => t.Count));
+
+            double numerator = sumOfWords * (sumOfWords - 1);
+
+            // With 100 runs in 1,001 characters this gives 100 × 99 / 1000 = 9.9.
+            firstBox.ExpectedValue = numerator / (Convert.ToDouble((int)n - 1));
+        }
+
+        private void SplitString(string fileContext)
+        {
+            while (!string.IsNullOrEmpty(fileContext))
+            {
+                // Compared as strings; the loop walks to the first differing character, so
+                // wordCount's length is the run length.
+                string stringfileContext = fileContext[0].ToString();
+                string firstCharacter = fileContext.Substring(0);
+                int index = 0;
+                string wordCount = string.Empty;
+
+                index = 0;
+                for (; index < firstCharacter.Length; index++)
+                {
+                    if (!firstCharacter[index].ToString().Equals(stringfileContext))
+                    {
+                        break;
+                    }
+                    wordCount += firstCharacter[index].ToString();
+                }
+
+                fileContext = fileContext.Substring(index);
+                IncreaseCountForInput(wordCount.Length);
+            }
+
+        }
+        private void IncreaseCountForInput(int count)
+        {
+            // Runs longer than every range are dropped.
+            int maxCount = baseInputs.Max(t => t.Max);
+
+            foreach (var input in baseInputs)
+            {
+                lock (lockObject)
+                {
+                    // The first matching range wins, so with overlapping ranges the earlier one in
+                    // the file gets the count.
+                    if (count >= input.Min && count <= input.Max && count <= maxCount)
+                    {
+                        lock (lockObject)
+                        {
+                            input.Count += 1;
+                            break;
+                        }
+
+                    }
+                }
+            }
+        }
+
+        private void CalcuateKiKare()
+        {
+            foreach (var input in baseInputs)
+            {
+                double count = Convert.ToDouble(input.Count);
+                double result = Math.Pow(count - (double)input.ExpectedValue, 2);
+
+                // Divides by the observed count, not the expected one; a range with zero runs
+                // yields a division by zero.
+                resultOfKikare += result / count;
+            }
+
+            // Degrees of freedom are one less than the number of ranges.
+            pValue = SpecialFunction.chisqc(Convert.ToDouble(baseInputs.Count - 1), resultOfKikare);
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using Meta.Numerics.Functions;
+using Randomness.Core;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace Randomness.OnePieceTotalRun
+{
+    public class OnePieceTotalRunAlgorithm
+    {
+        private List<BinaryData> binaryDataList;
+
+        public string FileContext { get; set; }
+        public string Output { get; set; }
+        public int CountOfOne { get; set; }
+        public OnePieceTotalRunAlgorithm(string _binarData)
+        {
+            FileContext = _binarData;
+            binaryDataList = new List<BinaryData>();
+        }
+
+        public OnePieceRunOutput Run()
+        {
+            DataPrepare();
+            Parallel.ForEach(binaryDataList, binaryData =>
+            {
+                CalculateSumAsParalel(binaryData);
+            });
+
+            CreateOutput(binaryDataList);
+
+            CountNumberOfOne();
+
+            double n = FileContext.Length / 2;
+            double sqrt_n = Math.Sqrt(FileContext.Length);
+
+            // With 100 bits and 60 ones: |60-50|/10/sqrt(2) is about 0.707, and Erfc of that is
+            // about 0.317.
+            double result = AdvancedMath.Erfc(Math.Abs(CountOfOne - n) / sqrt_n / Math.Sqrt(2));
+
+            return new OnePieceRunOutput()
+            {
+                CountOfOne = result,
+                Output = Output,
+            };
+        }
+        private void CalculateSumAsParalel(BinaryData binaryData)
+        {
+            int y1, y2;
+            for (int i = 0; i < binaryData.DataAsBinary.Length; i++)
+            {
+                if (binaryData.DataAsBinary.Length == i + 1)
+                {
+                    break;
+                }
+                var x1 = System.Convert.ToInt32(binaryData.DataAsBinary[i].ToString());
+                y1 = System.Convert.ToInt32(binaryData.DataAsBinary[i + 1].ToString());
+                // The sum mod 2 equals the XOR of the two neighbouring bits.
+                y2 = (x1 + y1) % 2;
+                binaryData.Output += y2;
+            }
+        }
+
+        private void CalculateSum()
+        {
+            int y1, y2;
+            for (int i = 0; i < FileContext.Length; i++)
+            {
+                if (FileContext.Length == i + 1)
+                {
+                    break;
+                }
+                var x1 = System.Convert.ToInt32(FileContext[i].ToString());
+                y1 = System.Convert.ToInt32(FileContext[i + 1].ToString());
+                y2 = (x1 + y1) % 2;
+                Output += y2;
+            }
+        }
+        /// <summary>
+        /// This counts ones in the joined XOR output, not in the input.
+        /// </summary>
+        private void CountNumberOfOne()
+        {
+            CountOfOne = Output.Count(f => f == '1');
+        }
+        private int ParallelForeachCount()
+        {
+            var len = FileContext.Length;
+            // Math.Max keeps the chunk size at least 1 for inputs shorter than 64, so the divisor
+            // in DataPrepare is never zero.
+            if (len < 10000000)
+                return Math.Max(1, len / 64);
+            else if (len >= 10000000 && len < 100000000)
+                return len / 128;
+            else if (len >= 100000000)
+                return len / 256;
+
+            return len / 8;
+        }
+
+        private void DataPrepare()
+        {
+            // Chunk size comes from ParallelForeachCount, e.g. 640 characters gives chunks of 10.
+            // Only whole chunks are taken, so characters past the last full chunk are not read.
+            var treads = Enumerable.Range(0, FileContext.Length / ParallelForeachCount())
+                            .Select(i => FileContext.Substring(i * ParallelForeachCount(), ParallelForeachCount()))
+                            .ToArray();
+
+            for (int i = 0; i < treads.Length; i++)
+            {
+                // Every chunk after the first starts with the last character of the chunk before
+                // it, so the XOR of the pair that spans the boundary is still produced. A chunk of
+                // k characters then yields k results, and the first chunk yields k-1.
+                if (i != 0)
+                {
+                    binaryDataList.Add(new BinaryData()
+                    {
+                        DataAsBinary = Convert.ToString(treads[i - 1][treads[i - 1].Length - 1]) + treads[i],
+                        Index = i
+                    });
+                    continue;
+                }
+                binaryDataList.Add(new BinaryData()
+                {
+                    DataAsBinary = treads[i],
+                    Index = i
+                });
+            }
+        }
+
+        private void CreateOutput(List<BinaryData> binaryDataList)
+        {
+            // Parallel.ForEach finishes chunks in any order, so sorting by Index restores the
+            // sequence before the outputs are joined.
+            binaryDataList = binaryDataList.OrderBy(t => t.Index).ToList();
+            foreach (var item in binaryDataList)
+            {
+                Output += item.Output;
+            }
+        }
+    }
+}
