@@ -1,6 +1,4 @@
 using Randomness.Core;
-using Randomness.Core.Extensions;
-using Randomness.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Randomness.Core;
 using System;
 using System.Collections.Generic;
 using System.IO;
