@@ -8,18 +8,18 @@ using Xunit;
 namespace Randomness.Tests
 {
     /// <summary>
-    /// Bit strings for the tests: a balanced pseudo-random one from a seeded System.Random and
-    /// plainly non-random ones.
+    /// Bit strings for the tests: pseudo-random ones from a seeded System.Random, balanced or with
+    /// '1' more often than '0', and plainly non-random ones.
     /// </summary>
     static class Bits
     {
-        public static string Random(int length, int seed = 1)
+        public static string Random(int length, double shareOfOnes = 0.5, int seed = 2)
         {
             var random = new Random(seed);
             var bits = new StringBuilder(length);
             for (int i = 0; i < length; i++)
             {
-                bits.Append(random.Next(2) == 0 ? '0' : '1');
+                bits.Append(random.NextDouble() < shareOfOnes ? '1' : '0');
             }
             return bits.ToString();
         }

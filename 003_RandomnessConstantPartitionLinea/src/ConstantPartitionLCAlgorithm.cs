@@ -45,7 +45,7 @@ namespace Randomness.ConstantPartitionLinearComplexity
             // block shorter than that is never added.
             for (int i = 0; i < FileContext.Length; i += LengthOfBinary)
             {
-                if (i < FileContext.Length && (i + LengthOfBinary) < FileContext.Length)
+                if (i < FileContext.Length && (i + LengthOfBinary) <= FileContext.Length)
                 {
                     var data = FileContext.Substring(i, (i + LengthOfBinary) - i);
                     BinarySet.Add(data);

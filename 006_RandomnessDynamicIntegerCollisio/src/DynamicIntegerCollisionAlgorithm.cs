@@ -114,10 +114,9 @@ namespace Randomness.DynamicIntegerCollision
         private void ReadBinary()
         {
             int start = 0; 
-            while (start < binaryData.Length)
+            // Only full-width slices are read; trailing bits fewer than lengthOfBinary are dropped.
+            while (start + lengthOfBinary <= binaryData.Length)
             {
-                // The last slice must be full width, or Substring throws when the string length is
-                // not a multiple of lengthOfBinary.
                 var item = binaryData.Substring(start, lengthOfBinary+1-1);
                 // Each fixed-width slice is read as base 2, so a width of 4 gives values 0 to 15;
                 // a width above 31 overflows Int32.

@@ -74,11 +74,11 @@ namespace Randomness.OnePieceGolombRun
         private int ParallelForeachCount()
         {
             int stringLength = FileContext.Length;
-            // Inputs under 64 characters give a length of zero, so the division in DataPrepare
-            // throws.
+            // Math.Max keeps the chunk length at least 1 for inputs under 64 characters, so the
+            // divisor in DataPrepare is never zero.
             if (stringLength < 10000000)
             {
-                return (int)(stringLength / 64);
+                return Math.Max(1, stringLength / 64);
             }
 
             else if (stringLength >= 10000000 && stringLength < 100000000)
