@@ -192,6 +192,7 @@ namespace Randomess.UI
             // 
             // AutoCorelationTextBoxInput
             // 
+            this.AutoCorelationTextBoxInput.Enabled = false;
             this.AutoCorelationTextBoxInput.Location = new System.Drawing.Point(192, 174);
             this.AutoCorelationTextBoxInput.Name = "AutoCorelationTextBoxInput";
             this.AutoCorelationTextBoxInput.Size = new System.Drawing.Size(36, 25);
@@ -262,6 +263,7 @@ namespace Randomess.UI
             // 
             // ConstantPartitionIntegerCoverageTextBox
             // 
+            this.ConstantPartitionIntegerCoverageTextBox.Enabled = false;
             this.ConstantPartitionIntegerCoverageTextBox.Location = new System.Drawing.Point(199, 173);
             this.ConstantPartitionIntegerCoverageTextBox.Name = "ConstantPartitionIntegerCoverageTextBox";
             this.ConstantPartitionIntegerCoverageTextBox.Size = new System.Drawing.Size(38, 25);
@@ -271,6 +273,7 @@ namespace Randomess.UI
             // 
             // ConstantPartitionLinearComplexityTextBox
             // 
+            this.ConstantPartitionLinearComplexityTextBox.Enabled = false;
             this.ConstantPartitionLinearComplexityTextBox.Location = new System.Drawing.Point(199, 124);
             this.ConstantPartitionLinearComplexityTextBox.Name = "ConstantPartitionLinearComplexityTextBox";
             this.ConstantPartitionLinearComplexityTextBox.Size = new System.Drawing.Size(38, 25);
@@ -280,6 +283,7 @@ namespace Randomess.UI
             // 
             // ConstantPartitionRunTextBox
             // 
+            this.ConstantPartitionRunTextBox.Enabled = false;
             this.ConstantPartitionRunTextBox.Location = new System.Drawing.Point(133, 80);
             this.ConstantPartitionRunTextBox.Name = "ConstantPartitionRunTextBox";
             this.ConstantPartitionRunTextBox.Size = new System.Drawing.Size(38, 25);
@@ -289,6 +293,7 @@ namespace Randomess.UI
             // 
             // ConstantPartitionWeightInputTextBox
             // 
+            this.ConstantPartitionWeightInputTextBox.Enabled = false;
             this.ConstantPartitionWeightInputTextBox.Location = new System.Drawing.Point(133, 33);
             this.ConstantPartitionWeightInputTextBox.Name = "ConstantPartitionWeightInputTextBox";
             this.ConstantPartitionWeightInputTextBox.Size = new System.Drawing.Size(38, 25);
@@ -363,6 +368,7 @@ namespace Randomess.UI
             // 
             // DynamicIndexPointCoincidenceTextBox
             // 
+            this.DynamicIndexPointCoincidenceTextBox.Enabled = false;
             this.DynamicIndexPointCoincidenceTextBox.Location = new System.Drawing.Point(238, 257);
             this.DynamicIndexPointCoincidenceTextBox.Name = "DynamicIndexPointCoincidenceTextBox";
             this.DynamicIndexPointCoincidenceTextBox.Size = new System.Drawing.Size(33, 25);
@@ -372,6 +378,7 @@ namespace Randomess.UI
             // 
             // DynamicIntegerCollisionTextBox
             // 
+            this.DynamicIntegerCollisionTextBox.Enabled = false;
             this.DynamicIntegerCollisionTextBox.Location = new System.Drawing.Point(199, 213);
             this.DynamicIntegerCollisionTextBox.Name = "DynamicIntegerCollisionTextBox";
             this.DynamicIntegerCollisionTextBox.Size = new System.Drawing.Size(33, 25);
@@ -381,6 +388,7 @@ namespace Randomess.UI
             // 
             // DynamicIntegerSaturationTextBox
             // 
+            this.DynamicIntegerSaturationTextBox.Enabled = false;
             this.DynamicIntegerSaturationTextBox.Location = new System.Drawing.Point(199, 174);
             this.DynamicIntegerSaturationTextBox.Name = "DynamicIntegerSaturationTextBox";
             this.DynamicIntegerSaturationTextBox.Size = new System.Drawing.Size(33, 25);
@@ -390,6 +398,7 @@ namespace Randomess.UI
             // 
             // DynamicLinearComplexityTextBox
             // 
+            this.DynamicLinearComplexityTextBox.Enabled = false;
             this.DynamicLinearComplexityTextBox.Location = new System.Drawing.Point(199, 124);
             this.DynamicLinearComplexityTextBox.Name = "DynamicLinearComplexityTextBox";
             this.DynamicLinearComplexityTextBox.Size = new System.Drawing.Size(33, 25);
@@ -399,6 +408,7 @@ namespace Randomess.UI
             // 
             // DynamicRunTextBox
             // 
+            this.DynamicRunTextBox.Enabled = false;
             this.DynamicRunTextBox.Location = new System.Drawing.Point(124, 78);
             this.DynamicRunTextBox.Name = "DynamicRunTextBox";
             this.DynamicRunTextBox.Size = new System.Drawing.Size(33, 25);
@@ -408,6 +418,7 @@ namespace Randomess.UI
             // 
             // DynamicWeightTextBox
             // 
+            this.DynamicWeightTextBox.Enabled = false;
             this.DynamicWeightTextBox.Location = new System.Drawing.Point(124, 33);
             this.DynamicWeightTextBox.Name = "DynamicWeightTextBox";
             this.DynamicWeightTextBox.Size = new System.Drawing.Size(33, 25);
