@@ -18,7 +18,7 @@ namespace Randomness.Tests
     /// The tests that read their ranges from the shipped Inputs files, called as the window calls
     /// them, with the same relative paths.
     /// </summary>
-    public class PartitionTests
+    public class InputFileAlgorithmTests
     {
         static readonly string random = Bits.Random(100000);
         static readonly string alternating = Bits.Alternating(100000);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Randomness.Tests
 {
-    public class OnePieceTests
+    public class SelfContainedAlgorithmTests
     {
         [Fact]
         public void OnePieceWeightPassesBalancedBitsAndFailsAllOnes()
