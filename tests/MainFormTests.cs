@@ -72,6 +72,10 @@ namespace Randomness.Tests
                 Tick(checkBox);
                 Assert.False(checkBox.Checked);
                 Assert.False(textBox.Enabled);
+
+                // The One Piece Weight test has no input box; the untagged Inputs boxes stay enabled.
+                Tick(Get<CheckBox>(form, "OnePieceWeightCheckBox"));
+                Assert.True(Get<TextBox>(form, "NumberOfPiecesTextBox").Enabled);
             }
         }
 

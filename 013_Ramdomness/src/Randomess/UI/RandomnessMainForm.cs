@@ -78,7 +78,7 @@ namespace Randomess.UI
         /// <summary>
         /// Flips the Enabled state of the text box whose Tag equals the clicked check box's test,
         /// so the input box follows that box's clicks. It flips rather than copying Checked, so
-        /// both start out in the same state.
+        /// both start out in the same state. Text boxes without a Tag (the Inputs group) are left alone.
         /// </summary>
         private void ToogleEnableInputTextBox(TestsEnum testEnum)
         {
@@ -88,7 +88,7 @@ namespace Randomess.UI
                 {
                     foreach (Control textBox in baseControl.Controls)
                     {
-                        if (textBox is TextBox)
+                        if (textBox is TextBox && textBox.Tag != null)
                         {
                             var currentTest = (TestsEnum)Convert.ToInt32(textBox.Tag);
                             if (testEnum == currentTest)
