@@ -57,6 +57,9 @@ namespace Randomness.Tests
         {
             Assert.True(new DynamicWeightAlgorithm(128, "Inputs\\dynamic_weight_input.txt", random).Run() > 0.01);
             Assert.True(new DynamicWeightAlgorithm(128, "Inputs\\dynamic_weight_input.txt", alternating).Run() < 0.01);
+            // A run that reaches 512 bits short of the weight carries none of its ones on.
+            Assert.Equal(new DynamicWeightAlgorithm(128, "Inputs\\dynamic_weight_input.txt", new string('0', 512) + random).Run(),
+                         new DynamicWeightAlgorithm(128, "Inputs\\dynamic_weight_input.txt", new string('1', 127) + new string('0', 385) + random).Run());
         }
 
         [Fact]
@@ -84,6 +87,12 @@ namespace Randomness.Tests
 
             Assert.True(new DynamicIntegerStaturationAlgorithm(8, "Inputs\\dynamic_saturation_input.txt", random).Run() > 0.01);
             Assert.True(new DynamicIntegerStaturationAlgorithm(8, "Inputs\\dynamic_saturation_input.txt", counter).Run() < 0.01);
+
+            // Runs of 1301, 1400, 1500, 1700 and 2000 draws, one in each range of the file, ten
+            // times over: zeros, then 1 to 255.
+            var oneRunInEachRange = string.Concat(Enumerable.Repeat(string.Concat(new[] { 1301, 1400, 1500, 1700, 2000 }.Select(draws =>
+                string.Concat(Enumerable.Repeat("00000000", draws - 255)) + string.Concat(Enumerable.Range(1, 255).Select(i => Convert.ToString(i, 2).PadLeft(8, '0'))))), 10));
+            Assert.True(new DynamicIntegerStaturationAlgorithm(8, "Inputs\\dynamic_saturation_input.txt", oneRunInEachRange).Run() > 0.01);
         }
 
         [Fact]
@@ -95,6 +104,11 @@ namespace Randomness.Tests
 
             Assert.All(randomResult, p => Assert.True(p > 0.01));
             Assert.All(alternatingResult, p => Assert.True(p < 0.01));
+
+            // An instance made before another one runs keeps its own distance ranges.
+            var first = new DynamicIntegerCollisionAlgorithm(8, "Inputs\\dynamic_integer_collision_input.txt", random);
+            var second = new DynamicIntegerCollisionAlgorithm(8, "Inputs\\dynamic_integer_collision_input.txt", random);
+            Assert.Equal(first.Run(), second.Run());
         }
 
         [Fact]
@@ -104,6 +118,9 @@ namespace Randomness.Tests
             Assert.True(new OnePieceGolombRunAlgorithm(Bits.Random(100000, 0.75), "Inputs\\golomb_run_input.txt").Run() < 0.01);
             // A piece under 64 bits is cut into chunks of one bit, not of none.
             Assert.Null(Record.Exception(() => new OnePieceGolombRunAlgorithm(Bits.Alternating(32), "Inputs\\golomb_run_input.txt").Run()));
+            // 23 runs in 32 bits, none of length 4, 6, 7 or 8 and up, scored against the expected
+            // counts for 23 runs; its run of five fills whole one-bit chunks.
+            Assert.Equal(0.0784, new OnePieceGolombRunAlgorithm("10101010100101011111011010100011", "Inputs\\golomb_run_input.txt").Run(), 4);
         }
     }
 }

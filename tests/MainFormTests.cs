@@ -38,6 +38,22 @@ namespace Randomness.Tests
             Call(checkBox, typeof(Control), "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The steps of the Start button, then the worker's run on this thread.
+        /// </summary>
+        static void Start(RandomnessMainForm form)
+        {
+            Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetTestDataLength"));
+            Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetNumberOfPieces"));
+            Set(form, "selectedRunningTest", new List<RunningTest>());
+            Call(form, typeof(RandomnessMainForm), "CreateSelectedRunningTest");
+            Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetInputToSelecteTest"));
+
+            var worker = Get<BackgroundWorker>(form, "RunSelectedAlgorithmBackgroundWorker");
+            worker.WorkerReportsProgress = true;
+            Call(form, typeof(RandomnessMainForm), "RunSelectedAlgorithmBackgroundWorker_DoWork", worker, new DoWorkEventArgs(null));
+        }
+
         [Fact]
         public void ReadingAFileJoinsItsLinesAndCountsTheBits()
         {
@@ -47,7 +63,7 @@ namespace Randomness.Tests
             {
                 Set(form, "inputFilePath", path);
                 Call(form, typeof(RandomnessMainForm), "ReadingFileBackgroundWorker_DoWork", null, new DoWorkEventArgs(null));
-                Call(form, typeof(RandomnessMainForm), "ReadingFileBackgroundWorker_RunWorkerCompleted", null, null);
+                Call(form, typeof(RandomnessMainForm), "ReadingFileBackgroundWorker_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(null, null, false));
 
                 Assert.Equal("0101110011", Get<string>(form, "binaryData"));
                 Assert.Equal("Total Bit Length: 10", Get<Label>(form, "TotalBitLengthLabel").Text);
@@ -106,23 +122,24 @@ namespace Randomness.Tests
                     Tick(Get<CheckBox>(form, "OnePieceWeightCheckBox"));
                     Tick(Get<CheckBox>(form, "ConstantPartitionWeightCheckBox"));
                     Tick(Get<CheckBox>(form, "DynamicIntegerCollisionChekcBox"));
-
-                    // The steps of the Start button before it hands over to the worker.
-                    Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetTestDataLength"));
-                    Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetNumberOfPieces"));
-                    Set(form, "selectedRunningTest", new List<RunningTest>());
-                    Call(form, typeof(RandomnessMainForm), "CreateSelectedRunningTest");
-                    Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetInputToSelecteTest"));
-
-                    var worker = Get<BackgroundWorker>(form, "RunSelectedAlgorithmBackgroundWorker");
-                    worker.WorkerReportsProgress = true;
-                    Call(form, typeof(RandomnessMainForm), "RunSelectedAlgorithmBackgroundWorker_DoWork", worker, new DoWorkEventArgs(null));
+                    Start(form);
                 }
 
                 foreach (var output in outputs)
                 {
                     Assert.Equal(linesPerFile, File.ReadAllLines(output).Length);
                 }
+            }
+
+            // A test that fails hands its error to the worker instead of passing as done.
+            using (var form = new RandomnessMainForm())
+            {
+                Set(form, "binaryData", Bits.Random(3500));
+                Get<TextBox>(form, "TestDataLengthTextBox").Text = "1000";
+                Get<TextBox>(form, "NumberOfPiecesTextBox").Text = "3";
+                Tick(Get<CheckBox>(form, "DynamicRunCheckBox"));
+                Get<TextBox>(form, "DynamicRunTextBox").Text = "abc";
+                Assert.IsType<FormatException>(Record.Exception(() => Start(form)).GetBaseException());
             }
         }
     }

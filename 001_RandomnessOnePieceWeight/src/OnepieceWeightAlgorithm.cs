@@ -38,11 +38,11 @@ namespace Randomness.OnePieceWeight
         {
             CountNumberOfOne();
 
-            double m = BinaryData.Length / 2;
-            double sd = Math.Sqrt(BinaryData.Length);
+            double m = BinaryData.Length / 2.0;
+            double sd = Math.Sqrt(BinaryData.Length) / 2;
 
-            // Example: 100 bits with 60 ones gives m = 50 and sd = 10, so erfc(1 / sqrt(2)) is
-            // about 0.317. An exact balance gives erfc(0) = 1, and a larger imbalance moves the
+            // Example: 100 bits with 60 ones gives m = 50 and sd = 5, so erfc(2 / sqrt(2)) is
+            // about 0.0455. An exact balance gives erfc(0) = 1, and a larger imbalance moves the
             // result toward 0. Empty data makes both the numerator and sd zero, so the result is
             // NaN.
             return AdvancedMath.Erfc( Math.Abs(CountOfOne - m) / sd / Math.Sqrt(2));

@@ -12,7 +12,7 @@ namespace Randomness.DynamicIntegerCollision
         private List<BaseInput> inputs; 
         private List<Int32> decimalData;
         private List<int> stack;
-        private static List<Distance> distanceList;
+        private List<Distance> distanceList;
         private double resultOfKikare = 0;
         private String binaryData;
         private double[] pValues;

@@ -109,9 +109,8 @@ namespace Randomness.DynamicIntegerSaturation
         /// </summary>
         void ConvertBinaryToDecimal()
         {
-            // Starts at 1 and rises once per draw, so the recorded value is one more than the
-            // draws taken.
-            var control = 1;
+            // Starts at 0 and rises once per draw, so the recorded value is the draws taken.
+            var control = 0;
             for (var i=0;i< binaryData.Length; )
             {
                 if ((i + binaryBoundaries) > binaryData.Length)
@@ -123,7 +122,7 @@ namespace Randomness.DynamicIntegerSaturation
                 {
                     IncreaseCountOfIndex(control);
                     CreateControlIndex();
-                    control = 1;
+                    control = 0;
                    
                 }
                 i = (i + binaryBoundaries);
@@ -136,6 +135,7 @@ namespace Randomness.DynamicIntegerSaturation
         /// </summary>
         void GetInputs()
         {
+            _inputs = new List<BaseInput>();
             var lines = File.ReadAllText(inputsPath).Split('\n');
             var ranges = lines[0].Split(',');
             var probabilties = lines[1].Split(',');
@@ -162,6 +162,7 @@ namespace Randomness.DynamicIntegerSaturation
         {
             // Expected count is total runs times probability. For 100 runs at 0.25, that is 25,
             // and an observed 30 adds 25/25 = 1.
+            resultOfKikare = 0;
             int sumOfCount = _inputs.Sum(t => t.Count);
             foreach (var model in _inputs)
             {

@@ -112,9 +112,11 @@ namespace Randomness.DynamicWeight
                     {
                         // Uzunluk alfabedeki max değere ulaştıysa, max değere sahip harfin sayısı artırılır.
                         currentLength = -1;
+                        // The next run starts after this position, with no set bits carried over.
+                        lastWeightedIndex = i;
+                        localWeight = 0;
                         // This never returns null, because maxStringLength is the Max of one of
-                        // these inputs. Note that localWeight is not reset, so partial set bits
-                        // carry into the next run.
+                        // these inputs.
                         _inputs.Where(t => t.Max == maxStringLength).FirstOrDefault().Count += 1;
                     }
                     currentLength++;

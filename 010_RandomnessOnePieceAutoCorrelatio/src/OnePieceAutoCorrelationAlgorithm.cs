@@ -44,10 +44,10 @@ namespace Randomness.OnePieceAutoCorrelation
             foreach(int count in resultOfSum)
             {
                 double E = binaryData.Length / 2.0;
-                double stdDev = Math.Sqrt(binaryData.Length);
-                // The expected count is n/2, and the deviation is scaled by sqrt(n) and sqrt(2).
-                // For example, with n = 100 and count = 60, this gives erfc(10 / 10 / 1.414) =
-                // erfc(0.707) ≈ 0.317.
+                double stdDev = Math.Sqrt(binaryData.Length) / 2;
+                // The expected count is n/2, and the deviation is scaled by sqrt(n)/2 and sqrt(2).
+                // For example, with n = 100 and count = 60, this gives erfc(10 / 5 / 1.414) =
+                // erfc(1.414) ≈ 0.0455.
                 double result = Meta.Numerics.Functions.AdvancedMath.Erfc( Math.Abs( (double)count-E ) / stdDev / Math.Sqrt(2) );
                 resultOfErfc.Add(result);
             }

@@ -24,10 +24,7 @@ namespace Randomness.OnePieceGolombRun
 
         public string InputFilePath { get; set; }
 
-        /// <summary>
-        /// Static, so concurrent instances share and overwrite each other's chunks.
-        /// </summary>
-        public static string[] fileDividedData { get; set; }
+        public string[] fileDividedData { get; set; }
 
         public OnePieceGolombRunAlgorithm(string _binaryData, string _inputFilePath)
         {
@@ -97,9 +94,8 @@ namespace Randomness.OnePieceGolombRun
 
         private void DataPrepare()
         {
-            // Only whole chunks are taken, so any tail shorter than one chunk length is never
-            // counted.
-            fileDividedData = Enumerable.Range(0, FileContext.Length / ParallelForeachCount()).Select(i => FileContext.Substring(i * ParallelForeachCount(), ParallelForeachCount())).ToArray();
+            // A tail shorter than one chunk length becomes a last, shorter chunk.
+            fileDividedData = Enumerable.Range(0, (FileContext.Length + ParallelForeachCount() - 1) / ParallelForeachCount()).Select(i => FileContext.Substring(i * ParallelForeachCount(), Math.Min(ParallelForeachCount(), FileContext.Length - i * ParallelForeachCount()))).ToArray();
 
             for (int i = 0; i < fileDividedData.Length; i++)
             {
@@ -113,9 +109,9 @@ namespace Randomness.OnePieceGolombRun
                     // counted once, not as two shorter runs.
                     if (catchString[catchString.Length - 1] == catchSecondString[0])
                     {
-                        // The next chunk's first character is checked again after each move; if
-                        // that chunk empties, its index throws.
-                        while (catchString[catchString.Length - 1] == catchSecondString[0])
+                        // The next chunk's first character is checked again after each move,
+                        // until that chunk is empty.
+                        while (catchSecondString.Length > 0 && catchString[catchString.Length - 1] == catchSecondString[0])
                         {
                             char lastCharacter = catchString[catchString.Length - 1];
                             string catchCharString = Convert.ToString(lastCharacter);
@@ -129,6 +125,13 @@ namespace Randomness.OnePieceGolombRun
 
                                 catchSecondString = catchSecondString.Substring(1);
                             }
+                        }
+                        if (catchSecondString.Length == 0)
+                        {
+                            // The run took the whole next chunk, so it moves there and goes on
+                            // growing from the chunk after it.
+                            catchSecondString = catchString;
+                            catchString = string.Empty;
                         }
                         fileDividedData[i] = catchString;
 
@@ -171,11 +174,12 @@ namespace Randomness.OnePieceGolombRun
 
             double totalCount = Convert.ToDouble(baseInputs.Sum(t => t.Count));
             double totalContextCount = Convert.ToDouble(n);
-            // Each middle range's expectation comes from the one before; the first and last are
-            // handled separately.
+            // Each middle range's expectation comes from the one before: with E(k) the expected
+            // number of runs of length k, E(i + 1) = E(i) × (n - runs - i + 1) / (n - i - 1). The
+            // first and last are handled separately.
             for (int i = 1; i < baseInputs.Count - 1; i++)
             {
-                baseInputs[i].ExpectedValue = ((double)baseInputs[i - 1].ExpectedValue * ((totalContextCount - totalCount - i) / (totalContextCount - i - 1)));
+                baseInputs[i].ExpectedValue = ((double)baseInputs[i - 1].ExpectedValue * ((totalContextCount - totalCount - i + 1) / (totalContextCount - i - 1)));
             }
 
             CalculateLastBoxExpectedValue();
@@ -261,9 +265,7 @@ namespace Randomness.OnePieceGolombRun
                 double count = Convert.ToDouble(input.Count);
                 double result = Math.Pow(count - (double)input.ExpectedValue, 2);
 
-                // Divides by the observed count, not the expected one; a range with zero runs
-                // yields a division by zero.
-                resultOfKikare += result / count;
+                resultOfKikare += result / (double)input.ExpectedValue;
             }
 
             // Degrees of freedom are one less than the number of ranges.

@@ -33,10 +33,10 @@ namespace Randomness.OnePieceTotalRun
             CountNumberOfOne();
 
             double n = FileContext.Length / 2;
-            double sqrt_n = Math.Sqrt(FileContext.Length);
+            double sqrt_n = Math.Sqrt(FileContext.Length) / 2;
 
-            // With 100 bits and 60 ones: |60-50|/10/sqrt(2) is about 0.707, and Erfc of that is
-            // about 0.317.
+            // With 100 bits and 60 ones: |60-50|/5/sqrt(2) is about 1.414, and Erfc of that is
+            // about 0.0455.
             double result = AdvancedMath.Erfc(Math.Abs(CountOfOne - n) / sqrt_n / Math.Sqrt(2));
 
             return new OnePieceRunOutput()
@@ -102,9 +102,9 @@ namespace Randomness.OnePieceTotalRun
         private void DataPrepare()
         {
             // Chunk size comes from ParallelForeachCount, e.g. 640 characters gives chunks of 10.
-            // Only whole chunks are taken, so characters past the last full chunk are not read.
-            var treads = Enumerable.Range(0, FileContext.Length / ParallelForeachCount())
-                            .Select(i => FileContext.Substring(i * ParallelForeachCount(), ParallelForeachCount()))
+            // Characters past the last full chunk make a last, shorter chunk.
+            var treads = Enumerable.Range(0, (FileContext.Length + ParallelForeachCount() - 1) / ParallelForeachCount())
+                            .Select(i => FileContext.Substring(i * ParallelForeachCount(), Math.Min(ParallelForeachCount(), FileContext.Length - i * ParallelForeachCount())))
                             .ToArray();
 
             for (int i = 0; i < treads.Length; i++)

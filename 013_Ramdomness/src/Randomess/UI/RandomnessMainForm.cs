@@ -111,6 +111,7 @@ namespace Randomess.UI
 
                 FileNameLabel.Text = "File Name: " + inputFileName;
                 FilePathLabel.Text = "File Path: " + inputFilePath;
+                RunSelectedAlgorithmButton.Enabled = false;
                 ReadingFileBackgroundWorker.WorkerReportsProgress = true;
                 ReadingFileBackgroundWorker.RunWorkerAsync();
             }
@@ -165,10 +166,15 @@ namespace Randomess.UI
         }
         /// <summary>
         /// Enables the start button only after a file has been read, so slicing never runs before
-        /// binaryData is set.
+        /// binaryData is set. A failed read shows its error and leaves the button disabled.
         /// </summary>
         private void ReadingFileBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             TotalBitLengthLabel.Text = "Total Bit Length: " + inputFileLength;
             RunSelectedAlgorithmButton.Enabled = true;
             RunningAlgorithmLabel.Visible = false;
@@ -205,12 +211,14 @@ namespace Randomess.UI
                 }
 
                 RunningAlgorithmLabel.Visible = true;
+                RunSelectedAlgorithmButton.Enabled = false;
+                InputUploadButton.Enabled = false;
                 RunSelectedAlgorithmBackgroundWorker.WorkerReportsProgress = true;
                 RunSelectedAlgorithmBackgroundWorker.RunWorkerAsync();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
@@ -347,6 +355,14 @@ namespace Randomess.UI
         }
         private void RunSelectedAlgorithmBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            RunSelectedAlgorithmButton.Enabled = true;
+            InputUploadButton.Enabled = true;
+            if (e.Error != null)
+            {
+                RunningAlgorithmLabel.Visible = false;
+                MessageBox.Show(e.Error.GetBaseException().Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("Sonuçlar tamamlandı."
                                , "Başarılı"
                                , MessageBoxButtons.OK
@@ -372,7 +388,9 @@ namespace Randomess.UI
             }
             catch (Exception)
             {
-
+                // The worker hands the error on to its completed handler, which shows it.
+                timer.Stop();
+                throw;
             }
         }
 
@@ -530,6 +548,7 @@ namespace Randomess.UI
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -655,7 +674,7 @@ namespace Randomess.UI
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         private void RunPartitionWeight(RunningTest runningTest)
