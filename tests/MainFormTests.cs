@@ -47,7 +47,7 @@ namespace Randomness.Tests
             Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetNumberOfPieces"));
             Set(form, "selectedRunningTest", new List<RunningTest>());
             Call(form, typeof(RandomnessMainForm), "CreateSelectedRunningTest");
-            Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetInputToSelecteTest"));
+            Assert.True((bool)Call(form, typeof(RandomnessMainForm), "SetInputToSelectedTest"));
 
             var worker = Get<BackgroundWorker>(form, "RunSelectedAlgorithmBackgroundWorker");
             worker.WorkerReportsProgress = true;
@@ -121,7 +121,7 @@ namespace Randomness.Tests
                     Get<TextBox>(form, "NumberOfPiecesTextBox").Text = numberOfPieces.ToString();
                     Tick(Get<CheckBox>(form, "OnePieceWeightCheckBox"));
                     Tick(Get<CheckBox>(form, "ConstantPartitionWeightCheckBox"));
-                    Tick(Get<CheckBox>(form, "DynamicIntegerCollisionChekcBox"));
+                    Tick(Get<CheckBox>(form, "DynamicIntegerCollisionCheckBox"));
                     Start(form);
                 }
 

@@ -23,10 +23,10 @@ namespace Randomness.Tests
         [Fact]
         public void OnePieceTotalRunPassesBalancedBitsAndFailsAlternatingBits()
         {
-            Assert.True(new OnePieceTotalRunAlgorithm(Bits.Random(100000)).Run().CountOfOne > 0.01);
-            Assert.True(new OnePieceTotalRunAlgorithm(Bits.Alternating(100000)).Run().CountOfOne < 0.01);
+            Assert.True(new OnePieceTotalRunAlgorithm(Bits.Random(100000)).Run().PValue > 0.01);
+            Assert.True(new OnePieceTotalRunAlgorithm(Bits.Alternating(100000)).Run().PValue < 0.01);
             // 60 changes between neighbours in 100 bits lie two standard deviations above 50.
-            Assert.Equal(0.0455, new OnePieceTotalRunAlgorithm(SixtyChanges).Run().CountOfOne, 4);
+            Assert.Equal(0.0455, new OnePieceTotalRunAlgorithm(SixtyChanges).Run().PValue, 4);
         }
 
         [Fact]

@@ -30,10 +30,10 @@ namespace Randomess.UI
             this.InputOpenFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.ReadingFileBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.OnePieceTestGroupBox = new System.Windows.Forms.GroupBox();
-            this.AutoCorelationTextBoxInput = new System.Windows.Forms.TextBox();
-            this.OnePieceWeightAutoCorrelationCheckBox = new System.Windows.Forms.CheckBox();
-            this.OnePieceWeightGolombRunCheckBox = new System.Windows.Forms.CheckBox();
-            this.OnePieceWeightTotalRunCheckBox = new System.Windows.Forms.CheckBox();
+            this.AutoCorrelationTextBoxInput = new System.Windows.Forms.TextBox();
+            this.OnePieceAutoCorrelationCheckBox = new System.Windows.Forms.CheckBox();
+            this.OnePieceGolombRunCheckBox = new System.Windows.Forms.CheckBox();
+            this.OnePieceTotalRunCheckBox = new System.Windows.Forms.CheckBox();
             this.OnePieceWeightCheckBox = new System.Windows.Forms.CheckBox();
             this.ConstantPartitionTestGroupBox = new System.Windows.Forms.GroupBox();
             this.ConstantPartitionIntegerCoverageTextBox = new System.Windows.Forms.TextBox();
@@ -51,10 +51,10 @@ namespace Randomess.UI
             this.DynamicLinearComplexityTextBox = new System.Windows.Forms.TextBox();
             this.DynamicRunTextBox = new System.Windows.Forms.TextBox();
             this.DynamicWeightTextBox = new System.Windows.Forms.TextBox();
-            this.DynamicIndexPointCoincidienceCheckBox = new System.Windows.Forms.CheckBox();
+            this.DynamicIndexPointCoincidenceCheckBox = new System.Windows.Forms.CheckBox();
             this.DynamicIntegerSaturationCheckBox = new System.Windows.Forms.CheckBox();
             this.DynamicLinearComplexityCheckBox = new System.Windows.Forms.CheckBox();
-            this.DynamicIntegerCollisionChekcBox = new System.Windows.Forms.CheckBox();
+            this.DynamicIntegerCollisionCheckBox = new System.Windows.Forms.CheckBox();
             this.DynamicRunCheckBox = new System.Windows.Forms.CheckBox();
             this.DynamicWeightCheckBox = new System.Windows.Forms.CheckBox();
             this.RunSelectedAlgorithmButton = new System.Windows.Forms.Button();
@@ -178,10 +178,10 @@ namespace Randomess.UI
             // 
             // OnePieceTestGroupBox
             // 
-            this.OnePieceTestGroupBox.Controls.Add(this.AutoCorelationTextBoxInput);
-            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceWeightAutoCorrelationCheckBox);
-            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceWeightGolombRunCheckBox);
-            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceWeightTotalRunCheckBox);
+            this.OnePieceTestGroupBox.Controls.Add(this.AutoCorrelationTextBoxInput);
+            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceAutoCorrelationCheckBox);
+            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceGolombRunCheckBox);
+            this.OnePieceTestGroupBox.Controls.Add(this.OnePieceTotalRunCheckBox);
             this.OnePieceTestGroupBox.Controls.Add(this.OnePieceWeightCheckBox);
             this.OnePieceTestGroupBox.Location = new System.Drawing.Point(12, 261);
             this.OnePieceTestGroupBox.Name = "OnePieceTestGroupBox";
@@ -190,48 +190,48 @@ namespace Randomess.UI
             this.OnePieceTestGroupBox.TabStop = false;
             this.OnePieceTestGroupBox.Text = "One Piece Tests";
             // 
-            // AutoCorelationTextBoxInput
+            // AutoCorrelationTextBoxInput
             // 
-            this.AutoCorelationTextBoxInput.Enabled = false;
-            this.AutoCorelationTextBoxInput.Location = new System.Drawing.Point(192, 174);
-            this.AutoCorelationTextBoxInput.Name = "AutoCorelationTextBoxInput";
-            this.AutoCorelationTextBoxInput.Size = new System.Drawing.Size(36, 25);
-            this.AutoCorelationTextBoxInput.TabIndex = 4;
-            this.AutoCorelationTextBoxInput.Tag = "3";
-            this.AutoCorelationTextBoxInput.Text = "256";
+            this.AutoCorrelationTextBoxInput.Enabled = false;
+            this.AutoCorrelationTextBoxInput.Location = new System.Drawing.Point(192, 174);
+            this.AutoCorrelationTextBoxInput.Name = "AutoCorrelationTextBoxInput";
+            this.AutoCorrelationTextBoxInput.Size = new System.Drawing.Size(36, 25);
+            this.AutoCorrelationTextBoxInput.TabIndex = 4;
+            this.AutoCorrelationTextBoxInput.Tag = "3";
+            this.AutoCorrelationTextBoxInput.Text = "256";
             // 
-            // OnePieceWeightAutoCorrelationCheckBox
+            // OnePieceAutoCorrelationCheckBox
             // 
-            this.OnePieceWeightAutoCorrelationCheckBox.AutoSize = true;
-            this.OnePieceWeightAutoCorrelationCheckBox.Location = new System.Drawing.Point(6, 174);
-            this.OnePieceWeightAutoCorrelationCheckBox.Name = "OnePieceWeightAutoCorrelationCheckBox";
-            this.OnePieceWeightAutoCorrelationCheckBox.Size = new System.Drawing.Size(180, 23);
-            this.OnePieceWeightAutoCorrelationCheckBox.TabIndex = 3;
-            this.OnePieceWeightAutoCorrelationCheckBox.Tag = "3";
-            this.OnePieceWeightAutoCorrelationCheckBox.Text = "Auto Correlation - Input:";
-            this.OnePieceWeightAutoCorrelationCheckBox.UseVisualStyleBackColor = true;
+            this.OnePieceAutoCorrelationCheckBox.AutoSize = true;
+            this.OnePieceAutoCorrelationCheckBox.Location = new System.Drawing.Point(6, 174);
+            this.OnePieceAutoCorrelationCheckBox.Name = "OnePieceAutoCorrelationCheckBox";
+            this.OnePieceAutoCorrelationCheckBox.Size = new System.Drawing.Size(180, 23);
+            this.OnePieceAutoCorrelationCheckBox.TabIndex = 3;
+            this.OnePieceAutoCorrelationCheckBox.Tag = "3";
+            this.OnePieceAutoCorrelationCheckBox.Text = "Auto Correlation - Input:";
+            this.OnePieceAutoCorrelationCheckBox.UseVisualStyleBackColor = true;
             // 
-            // OnePieceWeightGolombRunCheckBox
+            // OnePieceGolombRunCheckBox
             // 
-            this.OnePieceWeightGolombRunCheckBox.AutoSize = true;
-            this.OnePieceWeightGolombRunCheckBox.Location = new System.Drawing.Point(6, 125);
-            this.OnePieceWeightGolombRunCheckBox.Name = "OnePieceWeightGolombRunCheckBox";
-            this.OnePieceWeightGolombRunCheckBox.Size = new System.Drawing.Size(105, 23);
-            this.OnePieceWeightGolombRunCheckBox.TabIndex = 2;
-            this.OnePieceWeightGolombRunCheckBox.Tag = "2";
-            this.OnePieceWeightGolombRunCheckBox.Text = "Golomb Run";
-            this.OnePieceWeightGolombRunCheckBox.UseVisualStyleBackColor = true;
+            this.OnePieceGolombRunCheckBox.AutoSize = true;
+            this.OnePieceGolombRunCheckBox.Location = new System.Drawing.Point(6, 125);
+            this.OnePieceGolombRunCheckBox.Name = "OnePieceGolombRunCheckBox";
+            this.OnePieceGolombRunCheckBox.Size = new System.Drawing.Size(105, 23);
+            this.OnePieceGolombRunCheckBox.TabIndex = 2;
+            this.OnePieceGolombRunCheckBox.Tag = "2";
+            this.OnePieceGolombRunCheckBox.Text = "Golomb Run";
+            this.OnePieceGolombRunCheckBox.UseVisualStyleBackColor = true;
             // 
-            // OnePieceWeightTotalRunCheckBox
+            // OnePieceTotalRunCheckBox
             // 
-            this.OnePieceWeightTotalRunCheckBox.AutoSize = true;
-            this.OnePieceWeightTotalRunCheckBox.Location = new System.Drawing.Point(6, 80);
-            this.OnePieceWeightTotalRunCheckBox.Name = "OnePieceWeightTotalRunCheckBox";
-            this.OnePieceWeightTotalRunCheckBox.Size = new System.Drawing.Size(85, 23);
-            this.OnePieceWeightTotalRunCheckBox.TabIndex = 1;
-            this.OnePieceWeightTotalRunCheckBox.Tag = "1";
-            this.OnePieceWeightTotalRunCheckBox.Text = "Total Run";
-            this.OnePieceWeightTotalRunCheckBox.UseVisualStyleBackColor = true;
+            this.OnePieceTotalRunCheckBox.AutoSize = true;
+            this.OnePieceTotalRunCheckBox.Location = new System.Drawing.Point(6, 80);
+            this.OnePieceTotalRunCheckBox.Name = "OnePieceTotalRunCheckBox";
+            this.OnePieceTotalRunCheckBox.Size = new System.Drawing.Size(85, 23);
+            this.OnePieceTotalRunCheckBox.TabIndex = 1;
+            this.OnePieceTotalRunCheckBox.Tag = "1";
+            this.OnePieceTotalRunCheckBox.Text = "Total Run";
+            this.OnePieceTotalRunCheckBox.UseVisualStyleBackColor = true;
             // 
             // OnePieceWeightCheckBox
             // 
@@ -353,10 +353,10 @@ namespace Randomess.UI
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicLinearComplexityTextBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicRunTextBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicWeightTextBox);
-            this.DynamicTestsGroupBox.Controls.Add(this.DynamicIndexPointCoincidienceCheckBox);
+            this.DynamicTestsGroupBox.Controls.Add(this.DynamicIndexPointCoincidenceCheckBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicIntegerSaturationCheckBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicLinearComplexityCheckBox);
-            this.DynamicTestsGroupBox.Controls.Add(this.DynamicIntegerCollisionChekcBox);
+            this.DynamicTestsGroupBox.Controls.Add(this.DynamicIntegerCollisionCheckBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicRunCheckBox);
             this.DynamicTestsGroupBox.Controls.Add(this.DynamicWeightCheckBox);
             this.DynamicTestsGroupBox.Location = new System.Drawing.Point(533, 261);
@@ -426,16 +426,16 @@ namespace Randomess.UI
             this.DynamicWeightTextBox.Tag = "8";
             this.DynamicWeightTextBox.Text = "128";
             // 
-            // DynamicIndexPointCoincidienceCheckBox
+            // DynamicIndexPointCoincidenceCheckBox
             // 
-            this.DynamicIndexPointCoincidienceCheckBox.AutoSize = true;
-            this.DynamicIndexPointCoincidienceCheckBox.Location = new System.Drawing.Point(6, 258);
-            this.DynamicIndexPointCoincidienceCheckBox.Name = "DynamicIndexPointCoincidienceCheckBox";
-            this.DynamicIndexPointCoincidienceCheckBox.Size = new System.Drawing.Size(226, 23);
-            this.DynamicIndexPointCoincidienceCheckBox.TabIndex = 9;
-            this.DynamicIndexPointCoincidienceCheckBox.Tag = "13";
-            this.DynamicIndexPointCoincidienceCheckBox.Text = "Index Point Coincidience - Input:";
-            this.DynamicIndexPointCoincidienceCheckBox.UseVisualStyleBackColor = true;
+            this.DynamicIndexPointCoincidenceCheckBox.AutoSize = true;
+            this.DynamicIndexPointCoincidenceCheckBox.Location = new System.Drawing.Point(6, 258);
+            this.DynamicIndexPointCoincidenceCheckBox.Name = "DynamicIndexPointCoincidenceCheckBox";
+            this.DynamicIndexPointCoincidenceCheckBox.Size = new System.Drawing.Size(226, 23);
+            this.DynamicIndexPointCoincidenceCheckBox.TabIndex = 9;
+            this.DynamicIndexPointCoincidenceCheckBox.Tag = "13";
+            this.DynamicIndexPointCoincidenceCheckBox.Text = "Index Point Coincidience - Input:";
+            this.DynamicIndexPointCoincidenceCheckBox.UseVisualStyleBackColor = true;
             // 
             // DynamicIntegerSaturationCheckBox
             // 
@@ -459,16 +459,16 @@ namespace Randomess.UI
             this.DynamicLinearComplexityCheckBox.Text = "Linear Complexity - Input:";
             this.DynamicLinearComplexityCheckBox.UseVisualStyleBackColor = true;
             // 
-            // DynamicIntegerCollisionChekcBox
+            // DynamicIntegerCollisionCheckBox
             // 
-            this.DynamicIntegerCollisionChekcBox.AutoSize = true;
-            this.DynamicIntegerCollisionChekcBox.Location = new System.Drawing.Point(6, 214);
-            this.DynamicIntegerCollisionChekcBox.Name = "DynamicIntegerCollisionChekcBox";
-            this.DynamicIntegerCollisionChekcBox.Size = new System.Drawing.Size(177, 23);
-            this.DynamicIntegerCollisionChekcBox.TabIndex = 6;
-            this.DynamicIntegerCollisionChekcBox.Tag = "12";
-            this.DynamicIntegerCollisionChekcBox.Text = "Integer Collision - Input:";
-            this.DynamicIntegerCollisionChekcBox.UseVisualStyleBackColor = true;
+            this.DynamicIntegerCollisionCheckBox.AutoSize = true;
+            this.DynamicIntegerCollisionCheckBox.Location = new System.Drawing.Point(6, 214);
+            this.DynamicIntegerCollisionCheckBox.Name = "DynamicIntegerCollisionCheckBox";
+            this.DynamicIntegerCollisionCheckBox.Size = new System.Drawing.Size(177, 23);
+            this.DynamicIntegerCollisionCheckBox.TabIndex = 6;
+            this.DynamicIntegerCollisionCheckBox.Tag = "12";
+            this.DynamicIntegerCollisionCheckBox.Text = "Integer Collision - Input:";
+            this.DynamicIntegerCollisionCheckBox.UseVisualStyleBackColor = true;
             // 
             // DynamicRunCheckBox
             // 
@@ -571,20 +571,20 @@ namespace Randomess.UI
         private System.Windows.Forms.Label RunningAlgorithmLabel;
         private System.ComponentModel.BackgroundWorker RunSelectedAlgorithmBackgroundWorker;
         private System.Windows.Forms.CheckBox OnePieceWeightCheckBox;
-        private System.Windows.Forms.CheckBox OnePieceWeightGolombRunCheckBox;
-        private System.Windows.Forms.CheckBox OnePieceWeightTotalRunCheckBox;
+        private System.Windows.Forms.CheckBox OnePieceGolombRunCheckBox;
+        private System.Windows.Forms.CheckBox OnePieceTotalRunCheckBox;
         private System.Windows.Forms.CheckBox ConstantPartitionIntegerCoverageCheckBox;
         private System.Windows.Forms.CheckBox ConstantPartitionLinearComplexityCheckBox;
         private System.Windows.Forms.CheckBox ConstantPartitionWeightCheckBox;
         private System.Windows.Forms.CheckBox DynamicWeightCheckBox;
         private System.Windows.Forms.CheckBox DynamicIntegerSaturationCheckBox;
         private System.Windows.Forms.CheckBox DynamicLinearComplexityCheckBox;
-        private System.Windows.Forms.CheckBox OnePieceWeightAutoCorrelationCheckBox;
-        private System.Windows.Forms.TextBox AutoCorelationTextBoxInput;
+        private System.Windows.Forms.CheckBox OnePieceAutoCorrelationCheckBox;
+        private System.Windows.Forms.TextBox AutoCorrelationTextBoxInput;
         private System.Windows.Forms.CheckBox ConstantPartitionRunCheckBox;
         private System.Windows.Forms.CheckBox DynamicRunCheckBox;
-        private System.Windows.Forms.CheckBox DynamicIntegerCollisionChekcBox;
-        private System.Windows.Forms.CheckBox DynamicIndexPointCoincidienceCheckBox;
+        private System.Windows.Forms.CheckBox DynamicIntegerCollisionCheckBox;
+        private System.Windows.Forms.CheckBox DynamicIndexPointCoincidenceCheckBox;
         private System.Windows.Forms.TextBox ConstantPartitionWeightInputTextBox;
         private System.Windows.Forms.TextBox ConstantPartitionIntegerCoverageTextBox;
         private System.Windows.Forms.TextBox ConstantPartitionLinearComplexityTextBox;

@@ -14,7 +14,7 @@ namespace Randomess.UI
 {
     public partial class RandomnessMainForm : Form
     {
-        #region Contructors
+        #region Constructors
         public RandomnessMainForm()
         {
             InitializeComponent();
@@ -36,11 +36,11 @@ namespace Randomess.UI
         Stopwatch timer = new Stopwatch();
         #endregion
 
-        #region Private Methodss
+        #region Private Methods
         private void InitRandomnessUI()
         {
             binaryTestData = new List<string>();
-            SetClickEventToAllChekcBox();
+            SetClickEventToAllCheckBox();
 
             InputOpenFileDialog.Title = "Txt dosyası seçiniz...";
             InputOpenFileDialog.Filter = "Txt dosyası |*.txt";
@@ -52,7 +52,7 @@ namespace Randomess.UI
         /// Wires every check box that sits directly inside a group box. Controls nested deeper are
         /// not reached.
         /// </summary>
-        private void SetClickEventToAllChekcBox()
+        private void SetClickEventToAllCheckBox()
         {
             foreach (Control baseControl in Controls)
             {
@@ -62,25 +62,25 @@ namespace Randomess.UI
                     {
                         if (groupBoxControl is CheckBox)
                         {
-                            groupBoxControl.Click += new System.EventHandler(this.ChekcBoxClick);
+                            groupBoxControl.Click += new System.EventHandler(this.CheckBoxClick);
                         }
                     }
                 }
             }
         }
-        private void ChekcBoxClick(object sender, EventArgs e)
+        private void CheckBoxClick(object sender, EventArgs e)
         {
             // Tag holds the TestsEnum number as a string, for example "13" for the index point
             // coincidence test.
             var selectedTest = (TestsEnum)Convert.ToInt32(((CheckBox)sender).Tag);
-            ToogleEnableInputTextBox(selectedTest);
+            ToggleEnableInputTextBox(selectedTest);
         }
         /// <summary>
         /// Flips the Enabled state of the text box whose Tag equals the clicked check box's test,
         /// so the input box follows that box's clicks. It flips rather than copying Checked, so
         /// both start out in the same state. Text boxes without a Tag (the Inputs group) are left alone.
         /// </summary>
-        private void ToogleEnableInputTextBox(TestsEnum testEnum)
+        private void ToggleEnableInputTextBox(TestsEnum testEnum)
         {
             foreach (Control baseControl in Controls)
             {
@@ -201,7 +201,7 @@ namespace Randomess.UI
 
                 // A test with a matched text box must have non-empty input; otherwise the whole
                 // run stops with a warning before the worker starts.
-                if (!SetInputToSelecteTest())
+                if (!SetInputToSelectedTest())
                 {
                     MessageBox.Show("Seçmiş olduğunuz testlerin inputunu uygun formatta giriniz."
                                     , "Uyarı"
@@ -225,7 +225,7 @@ namespace Randomess.UI
         /// Copies each selected test's trimmed text box value into Input. Tests without a matched
         /// box keep a null Input, and the check stops at the first empty box.
         /// </summary>
-        private bool SetInputToSelecteTest()
+        private bool SetInputToSelectedTest()
         {
             foreach (var runningTest in selectedRunningTest)
             {
@@ -383,7 +383,7 @@ namespace Randomess.UI
                 // The timer measures only the test run, not slicing or file reading, and is read
                 // in the completed handler after the worker finishes.
                 timer.Restart();
-                StartAsParalel();
+                StartAsParallel();
                 timer.Stop();
             }
             catch (Exception)
@@ -394,7 +394,7 @@ namespace Randomess.UI
             }
         }
 
-        private void StartAsParalel()
+        private void StartAsParallel()
         {
             // One progress message for the whole batch, because the parallel tests finish in no
             // fixed order and cannot report one by one the way StartAsSync does.
@@ -455,7 +455,7 @@ namespace Randomess.UI
             });
         }
         /// <summary>
-        /// The sequential alternative to StartAsParalel. It reports each test's name before that
+        /// The sequential alternative to StartAsParallel. It reports each test's name before that
         /// test runs.
         /// </summary>
         private void StartAsSync()
@@ -725,7 +725,7 @@ namespace Randomess.UI
 
         }
         /// <summary>
-        /// Writes only CountOfOne from each piece's output.
+        /// Writes only PValue from each piece's output.
         /// </summary>
         private void RunOnePieceTotalRun(RunningTest runningTest)
         {
@@ -736,7 +736,7 @@ namespace Randomess.UI
 
                 using (StreamWriter writer = new StreamWriter("Outputs\\one_piece_run_output.txt", true))
                 {
-                    writer.WriteLine(output.CountOfOne);
+                    writer.WriteLine(output.PValue);
                 }
             }
         }

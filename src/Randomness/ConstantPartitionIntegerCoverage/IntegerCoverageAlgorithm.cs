@@ -35,7 +35,7 @@ namespace Randomness.ConstantPartitionIntegerCoverage
             // while the bits are read.
             GetInputs();
             ConvertBinaryToDecimal();
-            CalcuateKiKare();
+            CalculateKiKare();
             return pValue;
         }
 
@@ -74,12 +74,12 @@ namespace Randomness.ConstantPartitionIntegerCoverage
 
         void IncreaseCountOneForInput(int count)
         {
-            int maxBondater = _inputs.Max(t => t.Max);
+            int maxValueInConfigFile = _inputs.Max(t => t.Max);
             foreach (var input in _inputs)
             {
                 // The first range in file order that contains the count gets the tally; a count
                 // outside every range is not recorded.
-                if (count >= input.Min && count <= input.Max && count <= maxBondater)
+                if (count >= input.Min && count <= input.Max && count <= maxValueInConfigFile)
                 {
                     input.Count += 1;
                     break;
@@ -152,7 +152,7 @@ namespace Randomness.ConstantPartitionIntegerCoverage
             }
         }
 
-        void CalcuateKiKare()
+        void CalculateKiKare()
         {
             var totalCount = _inputs.Sum(t => t.Count);
             double kiKare = 0;

@@ -34,7 +34,7 @@ namespace Randomness.ConstantPartitionLinearComplexity
             ReadInputFile();
             CreateBinarySet();
             CalculateLinearComplexity();
-            CalcuateKiKare();
+            CalculateKiKare();
 
             return pValue;
         }
@@ -145,22 +145,22 @@ namespace Randomness.ConstantPartitionLinearComplexity
             // The second line holds one probability per category, at the same index.
             var processData = file.Split('\n');
 
-            var shortStrings = processData[0].Split(',');
+            var categories = processData[0].Split(',');
             var probabilities = processData[1].Split(',');
 
-            for (int i = 0; i < shortStrings.Length; i++)
+            for (int i = 0; i < categories.Length; i++)
             {
                 var baseInput = new BaseInput();
-                if (shortStrings[i].Contains("-"))
+                if (categories[i].Contains("-"))
                 {
-                    var longestString = shortStrings[i].Split('-');
-                    baseInput.Min = Convert.ToInt32(longestString[0], CultureInfo.InvariantCulture);
-                    baseInput.Max = Convert.ToInt32(longestString[1], CultureInfo.InvariantCulture);
+                    var minMax = categories[i].Split('-');
+                    baseInput.Min = Convert.ToInt32(minMax[0], CultureInfo.InvariantCulture);
+                    baseInput.Max = Convert.ToInt32(minMax[1], CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    baseInput.Min = Convert.ToInt32(shortStrings[i], CultureInfo.InvariantCulture);
-                    baseInput.Max = Convert.ToInt32(shortStrings[i], CultureInfo.InvariantCulture);
+                    baseInput.Min = Convert.ToInt32(categories[i], CultureInfo.InvariantCulture);
+                    baseInput.Max = Convert.ToInt32(categories[i], CultureInfo.InvariantCulture);
                 }
                 baseInput.Probability = Convert.ToDouble(probabilities[i], CultureInfo.InvariantCulture);
 
@@ -186,7 +186,7 @@ namespace Randomness.ConstantPartitionLinearComplexity
             }
         }
 
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             int n = baseInputs.Sum(t => t.Count);
 

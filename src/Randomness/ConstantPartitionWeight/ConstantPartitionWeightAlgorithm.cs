@@ -34,7 +34,7 @@ namespace Randomness.ConstantPartitionWeight
             CreateBinarySet();
             ReadInputFile();
             CountOfNumberOne();
-            CalcuateKiKare();
+            CalculateKiKare();
             return pValue;
         }
 
@@ -108,7 +108,7 @@ namespace Randomness.ConstantPartitionWeight
             }
         }
 
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             int sum = baseInputs.Sum(t => t.Count);
 

@@ -7,7 +7,7 @@ namespace Randomness.Core
         /// <summary>
         /// Returns the whole text of the file at path.
         /// </summary>
-        public string GetllAllText(string path)
+        public string GetAllText(string path)
         {
             return File.ReadAllText(path);
         }

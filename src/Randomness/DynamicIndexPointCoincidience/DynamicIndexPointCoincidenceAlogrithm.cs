@@ -31,7 +31,7 @@ namespace Randomness.DynamicIndexPointCoincidience
             ReadBinary();
             CalculateCount();
             CalculateProbability();
-            CalcuateKiKare();
+            CalculateKiKare();
             return pValue;
         }
 
@@ -49,8 +49,8 @@ namespace Randomness.DynamicIndexPointCoincidience
             {
                 if (i != inputs.Count - 1)
                 {
-                    var probality = (Math.Pow(Convert.ToDouble(maxRange - 1) / Convert.ToDouble(maxRange), i) / Convert.ToDouble(maxRange));
-                    inputs[i].Probability = countSum * probality;
+                    var probability = (Math.Pow(Convert.ToDouble(maxRange - 1) / Convert.ToDouble(maxRange), i) / Convert.ToDouble(maxRange));
+                    inputs[i].Probability = countSum * probability;
                 }
                 else
                 {
@@ -200,7 +200,7 @@ namespace Randomness.DynamicIndexPointCoincidience
             }
         }
 
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             foreach (var item in inputs)
             {

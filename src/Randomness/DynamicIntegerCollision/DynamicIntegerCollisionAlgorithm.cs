@@ -35,19 +35,19 @@ namespace Randomness.DynamicIntegerCollision
             ReadBinary();
             // Must run after ReadBinary, since it uses the counts collected there.
             CalculateProbability(inputs);
-            CalcuateKiKareCoIn();
-            CalcuateKiKareDistance();
+            CalculateKiKareCoIn();
+            CalculateKiKareDistance();
             return pValues;
         }
 
         private void CalculateProbability(List<BaseInput> baseInputs)
         {
-            var totExceptions = baseInputs.Sum(t => t.Count);
+            var totalCount = baseInputs.Sum(t => t.Count);
             foreach (BaseInput baseInput in baseInputs)
             {
                 // Every range gets the same value, total count over number of ranges, e.g. 12
                 // counts over 4 ranges gives 3.
-                baseInput.Probability = Convert.ToDouble(totExceptions) / Convert.ToDouble(baseInputs.Count);
+                baseInput.Probability = Convert.ToDouble(totalCount) / Convert.ToDouble(baseInputs.Count);
             }
         }
         
@@ -151,7 +151,7 @@ namespace Randomness.DynamicIntegerCollision
         
         private void ReadInput()
         {
-            var text = new FileOperation().GetllAllText(inputsPath);
+            var text = new FileOperation().GetAllText(inputsPath);
             var textArray = text.Split("\n");
             // File layout: line one holds value ranges, line two distance ranges, line three one
             // probability per distance range, all comma separated.
@@ -199,20 +199,20 @@ namespace Randomness.DynamicIntegerCollision
             
         }
         
-        private void CalcuateKiKareCoIn()
+        private void CalculateKiKareCoIn()
         {
             resultOfKikare = 0; 
             foreach (BaseInput input in inputs)
             {
-                var base_culator = Math.Pow(input.Count - input.Probability, 2);
+                var powValue = Math.Pow(input.Count - input.Probability, 2);
                 // A zero Probability here divides by zero and makes the statistic infinite or NaN.
-                resultOfKikare += (base_culator / input.Probability);
+                resultOfKikare += (powValue / input.Probability);
             }
             // Degrees of freedom are the number of ranges minus one.
             pValues[0] = SpecialFunction.chisqc(inputs.Count - 1, resultOfKikare);
         }
         
-        private void CalcuateKiKareDistance()
+        private void CalculateKiKareDistance()
         {
             resultOfKikare = 0; 
             // Expected counts scale the file probabilities by the observed total, e.g. 200 repeats
@@ -224,10 +224,10 @@ namespace Randomness.DynamicIntegerCollision
             }
             foreach (Distance distance in distanceList)
             {
-                var base_culator = Math.Pow(distance.Count - distance.ExpectedCount, 2);
+                var powValue = Math.Pow(distance.Count - distance.ExpectedCount, 2);
                 // A bucket with zero probability gives a zero expected count and an infinite or
                 // NaN statistic.
-                resultOfKikare += (base_culator / distance.ExpectedCount);
+                resultOfKikare += (powValue / distance.ExpectedCount);
             }
             pValues[1] = SpecialFunction.chisqc(distanceList.Count - 1, resultOfKikare);
         }

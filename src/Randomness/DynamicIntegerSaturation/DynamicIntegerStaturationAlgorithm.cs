@@ -39,7 +39,7 @@ namespace Randomness.DynamicIntegerSaturation
             boundOfIndex = _inputs.Max(t => t.Max);
             CreateControlIndex();
             ConvertBinaryToDecimal();
-            CalcuateKiKare();
+            CalculateKiKare();
             return pValue;
         }
 
@@ -138,7 +138,7 @@ namespace Randomness.DynamicIntegerSaturation
             _inputs = new List<BaseInput>();
             var lines = File.ReadAllText(inputsPath).Split('\n');
             var ranges = lines[0].Split(',');
-            var probabilties = lines[1].Split(',');
+            var probabilities = lines[1].Split(',');
             for(int i=0;i<ranges.Length;i++)
             {
                 var model = new BaseInput();
@@ -153,12 +153,12 @@ namespace Randomness.DynamicIntegerSaturation
                     model.Min = Convert.ToInt32(ranges[i], CultureInfo.InvariantCulture);
                     model.Max= Convert.ToInt32(ranges[i], CultureInfo.InvariantCulture);
                 }
-                model.Probability = Convert.ToDouble(probabilties[i], CultureInfo.InvariantCulture);
+                model.Probability = Convert.ToDouble(probabilities[i], CultureInfo.InvariantCulture);
                 _inputs.Add(model);
             }
         }
 
-        void CalcuateKiKare()
+        void CalculateKiKare()
         {
             // Expected count is total runs times probability. For 100 runs at 0.25, that is 25,
             // and an observed 30 adds 25/25 = 1.

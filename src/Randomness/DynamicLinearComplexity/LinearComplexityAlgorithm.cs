@@ -26,10 +26,10 @@ namespace Randomness.DynamicLinearComplexity
         {
             GetInputs();
             CalculateLinearComplexity();
-            CalcuateKiKare();
+            CalculateKiKare();
             return pValue;
         }
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             int toplam = _inputs.Sum(t => t.Count);
             foreach (var item in _inputs)
@@ -151,7 +151,7 @@ namespace Randomness.DynamicLinearComplexity
         {
             FileOperation _fileOperation = new FileOperation();
 
-            string _file = _fileOperation.GetllAllText(inputsPath);
+            string _file = _fileOperation.GetAllText(inputsPath);
 
             // The first line holds comma-separated ranges, as "a-b" or a single value. The second
             // line holds their probabilities in the same order.

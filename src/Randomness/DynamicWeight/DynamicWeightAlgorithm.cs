@@ -68,7 +68,7 @@ namespace Randomness.DynamicWeight
 
             GetCountOfIndex(indexLength);
 
-            CalcuateKiKare();
+            CalculateKiKare();
 
             return pValue;
         }
@@ -140,7 +140,7 @@ namespace Randomness.DynamicWeight
             string[] _fileOutputs = File.ReadAllText(inputsPath).Split('\n');
 
             string[] min_max = _fileOutputs[0].Split(',');
-            string[] probabiltyOfChar = _fileOutputs[1].Split(',');
+            string[] probabilityOfChar = _fileOutputs[1].Split(',');
 
             for (int i = 0; i < min_max.Length; i++)
             {
@@ -158,7 +158,7 @@ namespace Randomness.DynamicWeight
                     input.Max = Convert.ToInt32(min_max[i], CultureInfo.InvariantCulture);
                 }
 
-                input.Probability = Convert.ToDouble(probabiltyOfChar[i], CultureInfo.InvariantCulture); ;
+                input.Probability = Convert.ToDouble(probabilityOfChar[i], CultureInfo.InvariantCulture); ;
                 _inputs.Add(input);
             }
         }
@@ -190,7 +190,7 @@ namespace Randomness.DynamicWeight
         /// <summary>
         /// Alfabedeki harflerin count değerlerini kullanarak ki kare değerini ve p değerini buluyoruz.
         /// </summary>
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             // Counts and resultOfKikare are never reset, so Run gives a meaningful result only
             // once per instance.

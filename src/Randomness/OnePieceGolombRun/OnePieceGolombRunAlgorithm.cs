@@ -44,15 +44,15 @@ namespace Randomness.OnePieceGolombRun
 
             DataPrepare();
 
-            SplintStringAsync();
+            SplitStringParallel();
 
             CalculateExpectedValue();  
 
-            CalcuateKiKare();
+            CalculateKiKare();
 
             return pValue;
         }
-        private void SplintStringAsync()
+        private void SplitStringParallel()
         {
 
             // Chunks are counted concurrently; IncreaseCountForInput serialises the shared
@@ -66,9 +66,9 @@ namespace Randomness.OnePieceGolombRun
         }
 
         /// <summary>
-        /// Chunk length, not chunk count; for example 1,000,000 characters gives chunks of 15,625.
+        /// For example, 1,000,000 characters gives chunks of 15,625.
         /// </summary>
-        private int ParallelForeachCount()
+        private int ParallelChunkLength()
         {
             int stringLength = FileContext.Length;
             // Math.Max keeps the chunk length at least 1 for inputs under 64 characters, so the
@@ -95,7 +95,7 @@ namespace Randomness.OnePieceGolombRun
         private void DataPrepare()
         {
             // A tail shorter than one chunk length becomes a last, shorter chunk.
-            fileDividedData = Enumerable.Range(0, (FileContext.Length + ParallelForeachCount() - 1) / ParallelForeachCount()).Select(i => FileContext.Substring(i * ParallelForeachCount(), Math.Min(ParallelForeachCount(), FileContext.Length - i * ParallelForeachCount()))).ToArray();
+            fileDividedData = Enumerable.Range(0, (FileContext.Length + ParallelChunkLength() - 1) / ParallelChunkLength()).Select(i => FileContext.Substring(i * ParallelChunkLength(), Math.Min(ParallelChunkLength(), FileContext.Length - i * ParallelChunkLength()))).ToArray();
 
             for (int i = 0; i < fileDividedData.Length; i++)
             {
@@ -145,26 +145,26 @@ namespace Randomness.OnePieceGolombRun
         {
             // Only the first line is read; each comma-separated item is either "a-b" or a single
             // length, which sets Min and Max to the same value.
-            var wordList = System.IO.File.ReadAllText(InputFilePath).Split('\n')[0].Split(',');
-            for (int i = 0; i < wordList.Length; i++)
+            var ranges = System.IO.File.ReadAllText(InputFilePath).Split('\n')[0].Split(',');
+            for (int i = 0; i < ranges.Length; i++)
             {
-                GolombRunInput user = new GolombRunInput();
+                GolombRunInput input = new GolombRunInput();
 
-                if (wordList[i].Contains("-"))
+                if (ranges[i].Contains("-"))
                 {
-                    var minMax = wordList[i].Split('-');
-                    user.Min = Convert.ToInt32(minMax[0], System.Globalization.CultureInfo.InvariantCulture);
+                    var minMax = ranges[i].Split('-');
+                    input.Min = Convert.ToInt32(minMax[0], System.Globalization.CultureInfo.InvariantCulture);
 
-                    user.Max = Convert.ToInt32(minMax[1], System.Globalization.CultureInfo.InvariantCulture);
+                    input.Max = Convert.ToInt32(minMax[1], System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    user.Min = Convert.ToInt32(wordList[i], System.Globalization.CultureInfo.InvariantCulture);
+                    input.Min = Convert.ToInt32(ranges[i], System.Globalization.CultureInfo.InvariantCulture);
 
-                    user.Max = Convert.ToInt32(wordList[i], System.Globalization.CultureInfo.InvariantCulture);
+                    input.Max = Convert.ToInt32(ranges[i], System.Globalization.CultureInfo.InvariantCulture);
                 }
 
-                baseInputs.Add(user);
+                baseInputs.Add(input);
             }
         }
 
@@ -258,7 +258,7 @@ namespace Randomness.OnePieceGolombRun
             }
         }
 
-        private void CalcuateKiKare()
+        private void CalculateKiKare()
         {
             foreach (var input in baseInputs)
             {

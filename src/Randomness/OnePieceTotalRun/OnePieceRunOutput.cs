@@ -3,9 +3,9 @@ namespace Randomness.OnePieceTotalRun
     public class OnePieceRunOutput
     {
         /// <summary>
-        /// This holds the Erfc p-value, not a count.
+        /// The Erfc p-value.
         /// </summary>
-        public double CountOfOne { get; set; }
+        public double PValue { get; set; }
         public string Output { get; set; }
     }
 }

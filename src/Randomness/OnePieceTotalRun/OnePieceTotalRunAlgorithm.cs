@@ -14,9 +14,9 @@ namespace Randomness.OnePieceTotalRun
         public string FileContext { get; set; }
         public string Output { get; set; }
         public int CountOfOne { get; set; }
-        public OnePieceTotalRunAlgorithm(string _binarData)
+        public OnePieceTotalRunAlgorithm(string _binaryData)
         {
-            FileContext = _binarData;
+            FileContext = _binaryData;
             binaryDataList = new List<BinaryData>();
         }
 
@@ -25,7 +25,7 @@ namespace Randomness.OnePieceTotalRun
             DataPrepare();
             Parallel.ForEach(binaryDataList, binaryData =>
             {
-                CalculateSumAsParalel(binaryData);
+                CalculateSumAsParallel(binaryData);
             });
 
             CreateOutput(binaryDataList);
@@ -33,19 +33,19 @@ namespace Randomness.OnePieceTotalRun
             CountNumberOfOne();
 
             double n = FileContext.Length / 2;
-            double sqrt_n = Math.Sqrt(FileContext.Length) / 2;
+            double sd = Math.Sqrt(FileContext.Length) / 2;
 
             // With 100 bits and 60 ones: |60-50|/5/sqrt(2) is about 1.414, and Erfc of that is
             // about 0.0455.
-            double result = AdvancedMath.Erfc(Math.Abs(CountOfOne - n) / sqrt_n / Math.Sqrt(2));
+            double result = AdvancedMath.Erfc(Math.Abs(CountOfOne - n) / sd / Math.Sqrt(2));
 
             return new OnePieceRunOutput()
             {
-                CountOfOne = result,
+                PValue = result,
                 Output = Output,
             };
         }
-        private void CalculateSumAsParalel(BinaryData binaryData)
+        private void CalculateSumAsParallel(BinaryData binaryData)
         {
             int y1, y2;
             for (int i = 0; i < binaryData.DataAsBinary.Length; i++)
@@ -84,7 +84,7 @@ namespace Randomness.OnePieceTotalRun
         {
             CountOfOne = Output.Count(f => f == '1');
         }
-        private int ParallelForeachCount()
+        private int ParallelChunkLength()
         {
             var len = FileContext.Length;
             // Math.Max keeps the chunk size at least 1 for inputs shorter than 64, so the divisor
@@ -101,13 +101,13 @@ namespace Randomness.OnePieceTotalRun
 
         private void DataPrepare()
         {
-            // Chunk size comes from ParallelForeachCount, e.g. 640 characters gives chunks of 10.
+            // Chunk size comes from ParallelChunkLength, e.g. 640 characters gives chunks of 10.
             // Characters past the last full chunk make a last, shorter chunk.
-            var treads = Enumerable.Range(0, (FileContext.Length + ParallelForeachCount() - 1) / ParallelForeachCount())
-                            .Select(i => FileContext.Substring(i * ParallelForeachCount(), Math.Min(ParallelForeachCount(), FileContext.Length - i * ParallelForeachCount())))
+            var chunks = Enumerable.Range(0, (FileContext.Length + ParallelChunkLength() - 1) / ParallelChunkLength())
+                            .Select(i => FileContext.Substring(i * ParallelChunkLength(), Math.Min(ParallelChunkLength(), FileContext.Length - i * ParallelChunkLength())))
                             .ToArray();
 
-            for (int i = 0; i < treads.Length; i++)
+            for (int i = 0; i < chunks.Length; i++)
             {
                 // Every chunk after the first starts with the last character of the chunk before
                 // it, so the XOR of the pair that spans the boundary is still produced. A chunk of
@@ -116,14 +116,14 @@ namespace Randomness.OnePieceTotalRun
                 {
                     binaryDataList.Add(new BinaryData()
                     {
-                        DataAsBinary = Convert.ToString(treads[i - 1][treads[i - 1].Length - 1]) + treads[i],
+                        DataAsBinary = Convert.ToString(chunks[i - 1][chunks[i - 1].Length - 1]) + chunks[i],
                         Index = i
                     });
                     continue;
                 }
                 binaryDataList.Add(new BinaryData()
                 {
-                    DataAsBinary = treads[i],
+                    DataAsBinary = chunks[i],
                     Index = i
                 });
             }
