@@ -60,8 +60,8 @@ namespace Randomness.ConstantPartitionLinearComplexity
         /// </summary>
         public int BerlekampMassey(byte[] s)
         {
-            int errors;
-            int halfLength, index;
+            int registerLength;
+            int n, lastChange;
             int discrepancy, k, offset;
             int arrayLength = s.Length;
 
@@ -72,44 +72,44 @@ namespace Randomness.ConstantPartitionLinearComplexity
             byte[] p = c;
             b[0] = 1;
             p[0] = 1;
-            errors = 0;
+            registerLength = 0;
             offset = 0;
-            index = -1;
+            lastChange = -1;
 
-            for (halfLength = 0; halfLength < arrayLength; halfLength++)
+            for (n = 0; n < arrayLength; n++)
             {
-                discrepancy = s[halfLength];
+                discrepancy = s[n];
 
-                for (k = 1; k <= errors; k++)
+                for (k = 1; k <= registerLength; k++)
                 {
-                    discrepancy ^= b[k] & s[halfLength - k];
+                    discrepancy ^= b[k] & s[n - k];
                 }
 
                 // A nonzero discrepancy means the current connection polynomial fails at this
-                // position, so it is corrected by the saved polynomial shifted by halfLength -
-                // index.
+                // position, so it is corrected by the saved polynomial shifted by n -
+                // lastChange.
                 if (discrepancy == 1)
                 {
                     Array.Copy(b, t, arrayLength);
 
-                    for (k = 0; k + halfLength - index < arrayLength; k++)
+                    for (k = 0; k + n - lastChange < arrayLength; k++)
                     {
-                        b[k + halfLength - index] ^= c[k];
+                        b[k + n - lastChange] ^= c[k];
                     }
 
                     // This is the 2L <= n test. Only then does the register length grow, to n + 1
                     // - L, and the polynomial from before the correction is saved for later
                     // shifts.
-                    if (errors <= (halfLength >> 1))
+                    if (registerLength <= (n >> 1))
                     {
-                        errors = halfLength + 1 - errors;
-                        index = halfLength;
+                        registerLength = n + 1 - registerLength;
+                        lastChange = n;
                         Array.Copy(t, c, arrayLength);
                     }
                 }
             }
 
-            return errors;
+            return registerLength;
         }
 
 
