@@ -531,24 +531,17 @@ namespace Randomess.UI
         /// </summary>
         private void RunDynamicIndexPointCoincidence(RunningTest runningTest)
         {
-            try
+            var sampleLength = Convert.ToInt32(runningTest.Input);
+            foreach (var binaryTestItem in binaryTestData)
             {
-                var sampleLength = Convert.ToInt32(runningTest.Input);
-                foreach (var binaryTestItem in binaryTestData)
-                {
-                    var val = new Randomness.DynamicIndexPointCoincidience.DynamicIndexPointCoincidenceAlogrithm(sampleLength, binaryTestItem).Run();
+                var val = new Randomness.DynamicIndexPointCoincidience.DynamicIndexPointCoincidenceAlogrithm(sampleLength, binaryTestItem).Run();
 
-                    // Opened in append mode for each piece. The Outputs folder must already exist,
-                    // since StreamWriter does not create folders.
-                    using (StreamWriter writer = new StreamWriter("Outputs\\dynamic_index_coincidence_output.txt", true))
-                    {
-                        writer.WriteLine(val);
-                    }
+                // Opened in append mode for each piece. The Outputs folder must already exist,
+                // since StreamWriter does not create folders.
+                using (StreamWriter writer = new StreamWriter("Outputs\\dynamic_index_coincidence_output.txt", true))
+                {
+                    writer.WriteLine(val);
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
         /// <summary>
@@ -658,23 +651,16 @@ namespace Randomess.UI
         }
         private void RunConstantPartitionRun(RunningTest runningTest)
         {
-            try
-            {
-                var modValue = Convert.ToInt32(runningTest.Input);
+            var modValue = Convert.ToInt32(runningTest.Input);
 
-                foreach (var binaryTestItem in binaryTestData)
+            foreach (var binaryTestItem in binaryTestData)
+            {
+                var run = new Randomness.ConstantPartitionRun.ConstantPartionRunAlgorithm(binaryTestItem, modValue, "Inputs\\constant_partition_run_input.txt").Run();
+
+                using (StreamWriter writer = new StreamWriter("Outputs\\constant_partition_run_output.txt", true))
                 {
-                    var run = new Randomness.ConstantPartitionRun.ConstantPartionRunAlgorithm(binaryTestItem, modValue, "Inputs\\constant_partition_run_input.txt").Run();
-
-                    using (StreamWriter writer = new StreamWriter("Outputs\\constant_partition_run_output.txt", true))
-                    {
-                        writer.WriteLine(run);
-                    }
+                    writer.WriteLine(run);
                 }
-            }
-            catch (Exception)
-            {
-                throw;
             }
         }
         private void RunPartitionWeight(RunningTest runningTest)

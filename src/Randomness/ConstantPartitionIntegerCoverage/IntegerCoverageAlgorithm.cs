@@ -99,14 +99,13 @@ namespace Randomness.ConstantPartitionIntegerCoverage
 
                 // Each chunk is exactly binaryBoundaries bits, read as base 2; with width 3, "101"
                 // becomes 5.
-                convertedBinaryData.Add(Convert.ToInt32(binaryData.Substring(k, k + binaryBoundaries - k), 2));
+                convertedBinaryData.Add(Convert.ToInt32(binaryData.Substring(k, binaryBoundaries), 2));
 
                 // A block holds 2^binaryBoundaries values, so with width 3 each block of 8 values
                 // has between 1 and 8 distinct values.
                 if (convertedBinaryData.Count == tryCount)
                 {
-                    //Calculate
-                    int numberCount = convertedBinaryData.Select(x => x).Distinct().Count();
+                    int numberCount = convertedBinaryData.Distinct().Count();
                     IncreaseCountOneForInput(numberCount);
                     convertedBinaryData = new List<int>();
                 }

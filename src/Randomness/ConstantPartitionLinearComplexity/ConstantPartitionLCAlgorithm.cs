@@ -47,7 +47,7 @@ namespace Randomness.ConstantPartitionLinearComplexity
             {
                 if (i < FileContext.Length && (i + LengthOfBinary) <= FileContext.Length)
                 {
-                    var data = FileContext.Substring(i, (i + LengthOfBinary) - i);
+                    var data = FileContext.Substring(i, LengthOfBinary);
                     BinarySet.Add(data);
                 }
             }
@@ -69,9 +69,8 @@ namespace Randomness.ConstantPartitionLinearComplexity
             byte[] c = new byte[arrayLength];
             byte[] t = new byte[arrayLength];
 
-            byte[] p = c;
             b[0] = 1;
-            p[0] = 1;
+            c[0] = 1;
             registerLength = 0;
             offset = 0;
             lastChange = -1;
@@ -202,7 +201,7 @@ namespace Randomness.ConstantPartitionLinearComplexity
 
             foreach (var item in baseInputs)
             {
-                double powValue = Math.Pow((double)item.Count - item.ExpectedCount, 2);
+                double powValue = Math.Pow(item.Count - item.ExpectedCount, 2);
                 resultOfKikare += powValue / item.ExpectedCount;
             }
 

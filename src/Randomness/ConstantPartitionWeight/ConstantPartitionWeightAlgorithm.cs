@@ -80,7 +80,7 @@ namespace Randomness.ConstantPartitionWeight
                 // A trailing block shorter than LengthOfBinary is skipped, e.g. 10 bits in blocks
                 // of 4 give two blocks.
                 if (i < FileContext.Length && i + LengthOfBinary <= FileContext.Length) 
-                    BinarySet.Add(FileContext.Substring(i, i+ LengthOfBinary - i));
+                    BinarySet.Add(FileContext.Substring(i, LengthOfBinary));
             }
         }
 

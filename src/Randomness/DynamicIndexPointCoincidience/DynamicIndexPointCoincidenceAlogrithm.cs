@@ -49,13 +49,12 @@ namespace Randomness.DynamicIndexPointCoincidience
             {
                 if (i != inputs.Count - 1)
                 {
-                    var probability = (Math.Pow(Convert.ToDouble(maxRange - 1) / Convert.ToDouble(maxRange), i) / Convert.ToDouble(maxRange));
+                    var probability = Math.Pow((maxRange - 1) / maxRange, i) / maxRange;
                     inputs[i].Probability = countSum * probability;
                 }
                 else
                 {
-                    var temp = Convert.ToDouble(maxRange - 1) / Convert.ToDouble(maxRange);
-                    inputs[i].Probability = countSum * (Math.Pow(temp, maxRange));
+                    inputs[i].Probability = countSum * Math.Pow((maxRange - 1) / maxRange, maxRange);
                 }
             }
         }
@@ -173,7 +172,6 @@ namespace Randomness.DynamicIndexPointCoincidience
                     if (indexCounter == indexList.Count - 1)
                     {
                         indexCounter = 0;
-                        //calculate count       
                         GetCountOfIndex(inputs.Max(t => t.Max));
                     }
                     else

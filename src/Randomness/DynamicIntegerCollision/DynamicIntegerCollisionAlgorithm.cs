@@ -117,7 +117,7 @@ namespace Randomness.DynamicIntegerCollision
             // Only full-width slices are read; trailing bits fewer than lengthOfBinary are dropped.
             while (start + lengthOfBinary <= binaryData.Length)
             {
-                var item = binaryData.Substring(start, lengthOfBinary+1-1);
+                var item = binaryData.Substring(start, lengthOfBinary);
                 // Each fixed-width slice is read as base 2, so a width of 4 gives values 0 to 15;
                 // a width above 31 overflows Int32.
                 CalculateDistanceV2(Convert.ToInt32(item, 2));

@@ -91,8 +91,6 @@ namespace Randomness.DynamicIntegerSaturation
         void IncreaseCountOfIndex(int value)
         {
             var maxValue = _inputs.Max(t => t.Max);
-            
-            var data = _inputs.Where(t => t.Max == maxValue).FirstOrDefault();
             foreach (var model in _inputs)
             {
                 if (value >= model.Min && value <= model.Max && value <= maxValue)
@@ -115,7 +113,7 @@ namespace Randomness.DynamicIntegerSaturation
             {
                 if ((i + binaryBoundaries) > binaryData.Length)
                     break;
-                int data = Convert.ToInt32(binaryData.Substring(i , (i + binaryBoundaries)-i), 2);
+                int data = Convert.ToInt32(binaryData.Substring(i, binaryBoundaries), 2);
                 ChangeControlIndex(data);
                 control = control + 1;
                 if (control == boundOfIndex || IsControlCompleted())

@@ -90,7 +90,7 @@ namespace Randomness.DynamicWeight
                     // counts toward the letter with the largest range instead of producing a gap.
                     if (currentLength < maxStringLength - 1)
                     {
-                        if (Convert.ToString(_line[i]).Equals("1"))
+                        if (_line[i] == '1')
                         {
                             localWeight++;
                             if (localWeight == weight)
@@ -158,7 +158,7 @@ namespace Randomness.DynamicWeight
                     input.Max = Convert.ToInt32(min_max[i], CultureInfo.InvariantCulture);
                 }
 
-                input.Probability = Convert.ToDouble(probabilityOfChar[i], CultureInfo.InvariantCulture); ;
+                input.Probability = Convert.ToDouble(probabilityOfChar[i], CultureInfo.InvariantCulture);
                 _inputs.Add(input);
             }
         }
@@ -205,15 +205,14 @@ namespace Randomness.DynamicWeight
 
             foreach (var _input in _inputs)
             {
-                var temp1 = (_input.Count - _input.ExpectedCount);
-                var temp2 = Math.Pow(temp1, 2);
+                var pow = Math.Pow(_input.Count - _input.ExpectedCount, 2);
                 // A probability of 0 makes the expected count 0, and this division then gives
                 // infinity or NaN.
-                resultOfKikare += temp2 / _input.ExpectedCount;
+                resultOfKikare += pow / _input.ExpectedCount;
             }
 
             // The degrees of freedom are the number of letters minus one.
-            pValue = SpecialFunction.chisqc((double)(_inputs.Count - 1), resultOfKikare);
+            pValue = SpecialFunction.chisqc(_inputs.Count - 1, resultOfKikare);
 
         }
     }

@@ -24,15 +24,14 @@ namespace Randomness.OnePieceAutoCorrelation
         public List<double> Run()
         {
             lengthOfBinary = binaryData.Length;
-            string tempBinaryData = string.Copy(binaryData);
+            string tempBinaryData = binaryData;
 
             // Each step rotates the previous result, so step i compares the string rotated by i +
             // 1 positions against the original. A zero or negative input yields an empty list.
             for(int i = 0; i < autoCorrelationInput; i++)
             {
-                string _shiftString = ShiftString(tempBinaryData);
-                tempBinaryData = _shiftString;
-                CalculateMultiplyV2(_shiftString);
+                tempBinaryData = ShiftString(tempBinaryData);
+                CalculateMultiplyV2(tempBinaryData);
             }
             CalculateErfc();
 
@@ -48,7 +47,7 @@ namespace Randomness.OnePieceAutoCorrelation
                 // The expected count is n/2, and the deviation is scaled by sqrt(n)/2 and sqrt(2).
                 // For example, with n = 100 and count = 60, this gives erfc(10 / 5 / 1.414) =
                 // erfc(1.414) ≈ 0.0455.
-                double result = Meta.Numerics.Functions.AdvancedMath.Erfc( Math.Abs( (double)count-E ) / stdDev / Math.Sqrt(2) );
+                double result = Meta.Numerics.Functions.AdvancedMath.Erfc( Math.Abs(count - E) / stdDev / Math.Sqrt(2) );
                 resultOfErfc.Add(result);
             }
         }

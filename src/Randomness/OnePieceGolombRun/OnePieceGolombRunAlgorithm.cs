@@ -81,12 +81,12 @@ namespace Randomness.OnePieceGolombRun
             else if (stringLength >= 10000000 && stringLength < 100000000)
             {
 
-                return (int)(stringLength / 128);
+                return stringLength / 128;
             }
 
             else if (stringLength >= 100000000)
             {
-                return (int)(stringLength / 256);
+                return stringLength / 256;
             }
 
             return stringLength / 8;
@@ -113,18 +113,9 @@ namespace Randomness.OnePieceGolombRun
                         // until that chunk is empty.
                         while (catchSecondString.Length > 0 && catchString[catchString.Length - 1] == catchSecondString[0])
                         {
-                            char lastCharacter = catchString[catchString.Length - 1];
-                            string catchCharString = Convert.ToString(lastCharacter);
+                            catchString += catchSecondString[0];
 
-                            char firstCharacter = catchSecondString[0];
-
-                            string catchCharString2 = Convert.ToString(firstCharacter);
-                            if (catchCharString == catchCharString2)
-                            {
-                                catchString += catchCharString2;
-
-                                catchSecondString = catchSecondString.Substring(1);
-                            }
+                            catchSecondString = catchSecondString.Substring(1);
                         }
                         if (catchSecondString.Length == 0)
                         {
@@ -179,7 +170,7 @@ namespace Randomness.OnePieceGolombRun
             // first and last are handled separately.
             for (int i = 1; i < baseInputs.Count - 1; i++)
             {
-                baseInputs[i].ExpectedValue = ((double)baseInputs[i - 1].ExpectedValue * ((totalContextCount - totalCount - i + 1) / (totalContextCount - i - 1)));
+                baseInputs[i].ExpectedValue = (baseInputs[i - 1].ExpectedValue * ((totalContextCount - totalCount - i + 1) / (totalContextCount - i - 1)));
             }
 
             CalculateLastBoxExpectedValue();
@@ -189,7 +180,7 @@ namespace Randomness.OnePieceGolombRun
         {
             var lastBox = baseInputs.LastOrDefault();
 
-            double beforeExpectedValueSum = Convert.ToDouble(baseInputs.Sum(t => t.ExpectedValue));
+            double beforeExpectedValueSum = baseInputs.Sum(t => t.ExpectedValue);
             double totalCount = Convert.ToDouble(baseInputs.Sum(t => t.Count));
 
             // The last range takes whatever remains, so expected values sum to the observed total.
@@ -205,32 +196,30 @@ namespace Randomness.OnePieceGolombRun
             double numerator = sumOfWords * (sumOfWords - 1);
 
             // With 100 runs in 1,001 characters this gives 100 × 99 / 1000 = 9.9.
-            firstBox.ExpectedValue = numerator / (Convert.ToDouble((int)n - 1));
+            firstBox.ExpectedValue = numerator / (Convert.ToDouble(n - 1));
         }
 
         private void SplitString(string fileContext)
         {
             while (!string.IsNullOrEmpty(fileContext))
             {
-                // Compared as strings; the loop walks to the first differing character, so
-                // wordCount's length is the run length.
-                string stringfileContext = fileContext[0].ToString();
-                string firstCharacter = fileContext.Substring(0);
+                // Compared as strings; the loop walks to the first differing character, so run
+                // holds one whole run.
+                string firstCharacter = fileContext[0].ToString();
                 int index = 0;
-                string wordCount = string.Empty;
+                string run = string.Empty;
 
-                index = 0;
-                for (; index < firstCharacter.Length; index++)
+                for (; index < fileContext.Length; index++)
                 {
-                    if (!firstCharacter[index].ToString().Equals(stringfileContext))
+                    if (!fileContext[index].ToString().Equals(firstCharacter))
                     {
                         break;
                     }
-                    wordCount += firstCharacter[index].ToString();
+                    run += fileContext[index].ToString();
                 }
 
                 fileContext = fileContext.Substring(index);
-                IncreaseCountForInput(wordCount.Length);
+                IncreaseCountForInput(run.Length);
             }
 
         }
@@ -247,11 +236,8 @@ namespace Randomness.OnePieceGolombRun
                     // the file gets the count.
                     if (count >= input.Min && count <= input.Max && count <= maxCount)
                     {
-                        lock (lockObject)
-                        {
-                            input.Count += 1;
-                            break;
-                        }
+                        input.Count += 1;
+                        break;
 
                     }
                 }
@@ -263,9 +249,9 @@ namespace Randomness.OnePieceGolombRun
             foreach (var input in baseInputs)
             {
                 double count = Convert.ToDouble(input.Count);
-                double result = Math.Pow(count - (double)input.ExpectedValue, 2);
+                double result = Math.Pow(count - input.ExpectedValue, 2);
 
-                resultOfKikare += result / (double)input.ExpectedValue;
+                resultOfKikare += result / input.ExpectedValue;
             }
 
             // Degrees of freedom are one less than the number of ranges.
